@@ -80,8 +80,9 @@ namespace SkylineGlobeShell {
                         // does not.
                         if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(XmlCmd, null, "Text", new object[] { }, null, null, null), "Fly", false))
                         {
-                            // Masquage de la fenêtre
+                            // Masquage de la fenêtre (Run shows the form again after Load, so hide once shown)
                             Visible = false;
+                            Shown += (sender, e) => Visible = false;
                             // Force la terminaison par l'envoi de WM_CLOSE
                             ExitShell = true;
                         }
