@@ -111,11 +111,11 @@ namespace AxTerraExplorerX {
             this.parent.RaiseOnOnMapPosChanged(parent, e);
         }
         
-        public virtual void OnPopupMenu(int mapX, int mapY, double terrainX, double terrainY, out string bstrContextMenu)
+        public virtual void OnPopupMenu(int mapX, int mapY, double terrainX, double terrainY, ref string bstrContextMenu)
         {
             _ITENavigationMapEvents5_OnPopupMenuEvent e = new _ITENavigationMapEvents5_OnPopupMenuEvent(mapX, mapY, terrainX, terrainY);
             this.parent.RaiseOnOnPopupMenu(parent, e);
-            // The out value is read only after every handler has run, so the native caller
+            // The value is written back only after every handler has run, so the native caller
             // receives whatever the handlers left in the event object. With several handlers the
             // last assignment wins. With none it stays null.
             bstrContextMenu = e.bstrContextMenu;
@@ -127,7 +127,7 @@ namespace AxTerraExplorerX {
             this.parent.RaiseOnOnCommand(parent, e);
         }
         
-        public virtual void OnTiePointMode(int tiePointMode, out int pbCancel)
+        public virtual void OnTiePointMode(int tiePointMode, ref int pbCancel)
         {
             _ITENavigationMapEvents5_OnTiePointModeEvent e = new _ITENavigationMapEvents5_OnTiePointModeEvent(tiePointMode);
             this.parent.RaiseOnOnTiePointMode(parent, e);

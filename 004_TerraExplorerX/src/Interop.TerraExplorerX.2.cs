@@ -2074,7 +2074,7 @@ namespace TerraExplorerX {
         /// this instance a second time.
         /// </summary>
         public void Dispose() {
-            Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -2737,7 +2737,7 @@ namespace TerraExplorerX {
         /// a second time.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -142,7 +142,7 @@ public void Dispose()
 {
 // Runs the finalizer cleanup now, then suppresses the finalizer so the GC does not run that
 // cleanup a second time.
-this.Finalize();
+GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
 System.GC.SuppressFinalize(this);
 }
 }
@@ -191,7 +191,7 @@ m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.Interop
 public void Dispose()
 {
 // Runs the finalizer cleanup now and suppresses the later finalizer run.
-this.Finalize();
+GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
 System.GC.SuppressFinalize(this);
 }
 }
@@ -599,7 +599,7 @@ m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.Interop
 public void Dispose()
 {
 // Runs the finalizer cleanup now and suppresses the later finalizer run.
-this.Finalize();
+GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
 System.GC.SuppressFinalize(this);
 }
 }
@@ -933,7 +933,7 @@ m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.Interop
 public void Dispose()
 {
 // Runs the finalizer cleanup now and suppresses the later finalizer run.
-this.Finalize();
+GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
 System.GC.SuppressFinalize(this);
 }
 }

@@ -13,7 +13,7 @@ namespace TerraExplorerX
     /// they serve, share one list and one connection point. That connection point is found on the
     /// first add and released when the last sink of any kind is removed.
     /// </summary>
-    internal sealed class _ISGWorld66Events_EventProvider : _ISGWorld66Events_Event, System.IDisposable
+    internal sealed partial class _ISGWorld66Events_EventProvider : _ISGWorld66Events_Event, System.IDisposable
     {
         
         /// <summary>
@@ -3218,7 +3218,7 @@ namespace TerraExplorerX
         public void Dispose()
         {
             // Dispose runs the same cleanup as the finalizer, directly.
-            Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             // SuppressFinalize stops the runtime from calling the finalizer again after Dispose
             // has already done the cleanup.
             System.GC.SuppressFinalize(this);

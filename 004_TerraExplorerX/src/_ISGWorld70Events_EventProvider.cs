@@ -2140,7 +2140,7 @@ namespace TerraExplorerX
         {
             // Runs Finalize now. GC.SuppressFinalize then keeps the garbage collector from
             // finalizing this instance again when it is collected, so that cleanup runs once.
-            Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

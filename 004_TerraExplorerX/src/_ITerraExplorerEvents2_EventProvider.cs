@@ -569,7 +569,7 @@ namespace TerraExplorerX
         
         public void Dispose() 
         { 
-			Finalize();
+			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
 			// Cleanup has already run, so the finalizer must not run it a second time.
 			GC.SuppressFinalize(this);
 		}

@@ -1119,7 +1119,7 @@ namespace TerraExplorerX {
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
         

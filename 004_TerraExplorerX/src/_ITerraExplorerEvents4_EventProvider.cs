@@ -987,7 +987,7 @@ namespace TerraExplorerX
         {
             // The partial class's Finalize runs directly here. SuppressFinalize then stops the GC
             // from running it a second time for this object.
-            this.Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

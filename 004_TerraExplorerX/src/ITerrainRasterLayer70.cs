@@ -10,7 +10,6 @@ namespace TerraExplorerX
     /// </summary>
     [ComImport]
     [Guid("49F61759-6663-4802-8D0A-2AC22870B2C6")]
-    [TypeIdentifier]
     public interface ITerrainRasterLayer70 : ITerraExplorerObject70
     {
         [DispId(1610743808)]
