@@ -89,7 +89,8 @@ namespace TerraExplorerX
 
     public interface ICoordServices71
     {
-        object GetParam(int Code);
+        /// <summary>Code 0: the well-known text of the current coordinate system.</summary>
+        string GetParam(int Code);
     }
 
     public interface ITerrain71
