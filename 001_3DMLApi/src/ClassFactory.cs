@@ -63,6 +63,15 @@ internal struct MSG
     public uint time;
     public POINT pt;
 }
+/// <summary>
+/// The Win32 POINT structure, in its sequential layout.
+/// </summary>
+[StructLayout(LayoutKind.Sequential)]
+internal struct POINT
+{
+    public int x;
+    public int y;
+}
 [Flags]
 internal enum REGCLS : uint
 {

@@ -29,6 +29,16 @@ namespace _3DML.Api
      ComSourceInterfaces (typeof (I3DMLCreatorEvents))]
     public class _3DMLCreator : ReferenceCountedObject, I3DMLCreator
     {
+        /// <summary>
+        /// The Type of a converter's message line: Warning and above are logged, Error fails the run.
+        /// </summary>
+        [ComVisible(false)]
+        public enum LogMessageType
+        {
+            Warning = 3,
+            Error = 4,
+        }
+
         [ComVisible(false)]
         public delegate void OnErrorDelegate(string error);
 

@@ -9,7 +9,6 @@ namespace TerraExplorerX
     using System;
     using System.IO;
     using System.Runtime.InteropServices;
-    using ProjNet.CoordinateSystems;
 
     [ComImport, Guid("3A4F9197-65A8-11D5-85C1-0001023952C1"), CoClass(typeof(SGWorld65Class))]
     public interface SGWorld65 : ISGWorld65
@@ -125,20 +124,8 @@ namespace TerraExplorerX
 
         public string WellKnownText { get; set; }
 
-        /// <summary>The codes that ProjNET builds itself: WGS 84, Web Mercator and the WGS 84 UTM zones.</summary>
-        public void InitFromEPSG(int EPSG)
-        {
-            CoordinateSystem system;
-            if (EPSG == 4326)
-                system = GeographicCoordinateSystem.WGS84;
-            else if (EPSG == 3857)
-                system = ProjectedCoordinateSystem.WebMercator;
-            else if (EPSG > 32600 && EPSG <= 32660 || EPSG > 32700 && EPSG <= 32760)
-                system = ProjectedCoordinateSystem.WGS84_UTM(EPSG % 100, EPSG < 32700);
-            else
-                throw new ArgumentException($"EPSG:{EPSG} is not known to this viewer", nameof(EPSG));
-            WellKnownText = system.WKT;
-        }
+        /// <summary>The codes the coordinate system replacement knows (UIBase.Projection).</summary>
+        public void InitFromEPSG(int EPSG) => WellKnownText = new UIBase.Projection(EPSG).WKT;
     }
 
     public partial class ViewerWindow : IWindow71, IScreenRect71

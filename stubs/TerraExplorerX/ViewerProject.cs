@@ -51,7 +51,7 @@ namespace TerraExplorerX
         public string FilePath;
 
         public string Name;
-        public string CoordinateSystem = ProjNet.CoordinateSystems.GeographicCoordinateSystem.WGS84.WKT;
+        public string CoordinateSystem = new UIBase.Projection(4326).WKT;
         public Dictionary<string, int> Options = new Dictionary<string, int>();
         public string Selected;
         public List<string> Clipboard = new List<string>();

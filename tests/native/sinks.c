@@ -1,0 +1,38 @@
+/* Native event sinks for the tests: objects whose first word points at a table of functions, as
+ * the libraries' raw-vtable event calls expect. Each sink counts the calls per slot and keeps the
+ * last text it was given (a BSTR: UTF-16 with its byte length in the 4 bytes before it). */
+#include <stdint.h>
+#include <stdlib.h>
+
+typedef struct Sink {
+    const void *table;
+    volatile int calls[4];
+    volatile double number;
+    char text[512];
+} Sink;
+
+static void keep(Sink *sink, const uint16_t *bstr)
+{
+    uint32_t length = bstr ? ((const uint32_t *)bstr)[-1] / 2 : 0, i;
+    for (i = 0; i < length && i < sizeof sink->text - 1; i++)
+        sink->text[i] = bstr[i] < 128 ? (char)bstr[i] : '?';
+    sink->text[i] = 0;
+}
+
+/* The 3DML creator's and extractor's sink: OnError, OnFinished, OnProgress, OnWarning. */
+static void creator_error(Sink *sink, const uint16_t *text) { keep(sink, text); sink->calls[0]++; }
+static void creator_finished(Sink *sink) { sink->calls[1]++; }
+static void creator_progress(Sink *sink, double progress) { sink->number = progress; sink->calls[2]++; }
+static void creator_warning(Sink *sink, const uint16_t *text) { keep(sink, text); sink->calls[3]++; }
+static const void *creator_table[] = { (void *)creator_error, (void *)creator_finished, (void *)creator_progress, (void *)creator_warning };
+
+Sink *sink_for_creator(void)
+{
+    Sink *sink = calloc(1, sizeof *sink);
+    sink->table = creator_table;
+    return sink;
+}
+
+int sink_calls(Sink *sink, int slot) { return sink->calls[slot]; }
+double sink_number(Sink *sink) { return sink->number; }
+const char *sink_text(Sink *sink) { return sink->text; }
