@@ -36,3 +36,16 @@ Sink *sink_for_creator(void)
 int sink_calls(Sink *sink, int slot) { return sink->calls[slot]; }
 double sink_number(Sink *sink) { return sink->number; }
 const char *sink_text(Sink *sink) { return sink->text; }
+
+/* The upload manager's sink: OnError(id, text), OnFinished(id, catalog id), OnProgress(id, percent). */
+static void upload_error(Sink *sink, int id, const uint16_t *text) { keep(sink, text); sink->calls[0]++; }
+static void upload_finished(Sink *sink, int id, const uint16_t *catalogId) { keep(sink, catalogId); sink->calls[1]++; }
+static void upload_progress(Sink *sink, int id, double percent) { sink->number = percent; sink->calls[2]++; }
+static const void *upload_table[] = { (void *)upload_error, (void *)upload_finished, (void *)upload_progress };
+
+Sink *sink_for_upload(void)
+{
+    Sink *sink = calloc(1, sizeof *sink);
+    sink->table = upload_table;
+    return sink;
+}
