@@ -43,7 +43,23 @@ public class DotNetWELLAVO7
 	private CreateMPT MPTCreator
 	{
 		get { return withEventsField_MPTCreator; }
-		set { withEventsField_MPTCreator = value; }
+		set
+		{
+			// As a WithEvents field: the handlers follow the converter the field holds.
+			if (withEventsField_MPTCreator != null)
+			{
+				withEventsField_MPTCreator.OnProgress -= MPUMPTCreator_OnProgress;
+				withEventsField_MPTCreator.OnError -= MPUMPTCreator_OnError;
+				withEventsField_MPTCreator.OnFinished -= MPUMPTCreator_OnFinished;
+			}
+			withEventsField_MPTCreator = value;
+			if (withEventsField_MPTCreator != null)
+			{
+				withEventsField_MPTCreator.OnProgress += MPUMPTCreator_OnProgress;
+				withEventsField_MPTCreator.OnError += MPUMPTCreator_OnError;
+				withEventsField_MPTCreator.OnFinished += MPUMPTCreator_OnFinished;
+			}
+		}
 	}
 
 	private SGWorld70 sgWorld;

@@ -48,7 +48,7 @@ namespace JalvoRio
             // The COM object is created on first use only, then reused.
             if (globe == null)
             {
-                globe = (TerraExplorerX.SGWorld65)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("3A4F9197-65A8-11D5-85C1-0001023952C1")));
+                globe = new TerraExplorerX.SGWorld65();
             }
             return globe;
         }

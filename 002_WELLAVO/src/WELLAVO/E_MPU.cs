@@ -6,7 +6,6 @@ namespace WELLAVO
     /// Values are not listed in numeric order. Zero is E_MPU_BEING_CREATED, so a default value
     /// reads as that code.
     /// </summary>
-    [TypeIdentifier("eab73fcf-e636-435e-98b2-a74d630fc03b", "WELLAVO.E_MPU")]
     public enum E_MPU
     {
         E_MPU_BAD_PATH = 2,

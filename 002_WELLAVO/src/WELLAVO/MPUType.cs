@@ -5,7 +5,6 @@ namespace WELLAVO
     /// <summary>
     /// Only 3 and 4 are defined; a default value of 0 names no member.
     /// </summary>
-    [TypeIdentifier("eab73fcf-e636-435e-98b2-a74d630fc03b", "WELLAVO.MPUType")]
     public enum MPUType
     {
         MpuType_Elevation = 4,
