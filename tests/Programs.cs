@@ -1,3 +1,6 @@
+// The programs' forms, the viewer's settings and the native stores are one per process.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Suite.Tests {
     using System;
     using System.Diagnostics;

@@ -22,12 +22,15 @@ namespace _3DML.Api
     public static class Logger
     {
         /// <summary>
-        /// Leaves the default repository a configured hierarchy whose root lets warnings through,
-        /// unless the program configured it itself.
+        /// Configures log4net from the program's configuration file when it has a log4net
+        /// section; otherwise leaves the default repository a configured hierarchy whose root lets
+        /// warnings through.
         /// </summary>
         public static void ConfigureLog4Net()
         {
             Hierarchy hierarchy = (Hierarchy)LogManager.GetRepository();
+            if (!hierarchy.Configured && System.Configuration.ConfigurationManager.GetSection("log4net") != null)
+                log4net.Config.XmlConfigurator.Configure(hierarchy);
             if (!hierarchy.Configured)
             {
                 hierarchy.Root.Level = Level.Info;

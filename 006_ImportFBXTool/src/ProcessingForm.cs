@@ -61,11 +61,16 @@ namespace ImportFBXTool
                 pf.ShowDialog();
             });
             t.Start();
+            parsingThread = t;
         }
+
+        static System.Threading.Thread parsingThread;
 
         internal static void HideParsingBIM()
         {
-            System.Windows.Forms.Application.OpenForms[0].Enabled = true;
+            // The dialog may not be shown yet when the file is read: wait until its window exists.
+            while (pf == null || !pf.IsHandleCreated)
+                System.Threading.Thread.Sleep(10);
             // The dialog belongs to the other thread, so it is disposed there through BeginInvoke.
             pf.BeginInvoke(new Action(() =>
             {
@@ -73,6 +78,10 @@ namespace ImportFBXTool
                 pf.Dispose();
                 pf = null;
             }));
+            // Closing a modal dialog restores the other forms as they were when it opened, so the
+            // main form is enabled only once the dialog's thread has ended.
+            parsingThread.Join();
+            System.Windows.Forms.Application.OpenForms[0].Enabled = true;
         }
 
         private bool showParsingBIM;
