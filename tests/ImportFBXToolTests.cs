@@ -29,18 +29,21 @@ namespace Suite.Tests {
     public class ImportFBXToolTests : IDisposable {
         static readonly Assembly Tool = Assembly.Load("ImportFBXTool");
         readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fbx-" + Guid.NewGuid().ToString("N"))).FullName;
-        readonly Form form;
         readonly ScriptedDialogs dialogs = new ScriptedDialogs();
+        readonly FormRun run;
 
         public ImportFBXToolTests() {
-            form = (Form)Activator.CreateInstance(Tool.GetType("ImportFBXTool.Form1"));
-            Private.Set(form, "CommonDialogController", dialogs);
-            form.Show();
-            Application.DoEvents();
+            run = new FormRun(() => {
+                var form = (Form)Activator.CreateInstance(Tool.GetType("ImportFBXTool.Form1"));
+                Private.Set(form, "CommonDialogController", dialogs);
+                return form;
+            });
         }
 
+        Form form => run.Form;
+
         public void Dispose() {
-            form.Dispose();
+            run.Dispose();
             Private.Set(Tool.GetType("ImportFBXTool.Program"), "SGWorld", null);
             Directory.Delete(folder, true);
         }
@@ -55,25 +58,21 @@ namespace Suite.Tests {
         IList Models => (IList)Private.Get(form, "_models");
 
         /// <summary>What Add does with the files the user picked.</summary>
-        object Add(string path) {
+        object Add(string path) => run.Do(() => {
             object model = Activator.CreateInstance(Tool.GetType("ImportFBXTool.FBXModel"), path);
             Models.Add(model);
             Private.Call(form, "BindGrid");
             return model;
-        }
+        });
 
         void Import(Action<Form> whileProcessing = null) {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) => {
-                var processing = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "ProcessingForm" && open.Visible);
-                if (processing != null && whileProcessing != null) {
-                    timer.Stop();
-                    whileProcessing(processing);
-                }
-            };
-            timer.Start();
-            Private.Call(form, "btnImport_Click", form, EventArgs.Empty);
-            timer.Dispose();
+            var import = System.Threading.Tasks.Task.Run(() => run.Do(() => Private.Call(form, "btnImport_Click", form, EventArgs.Empty)));
+            if (whileProcessing != null) {
+                Form processing = null;
+                FormRun.Until(() => (processing = run.Do(() => Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "ProcessingForm" && open.Visible))) != null, "the progress dialog");
+                run.Do(() => whileProcessing(processing));
+            }
+            Assert.True(import.Wait(60000));
         }
 
         [Fact]
@@ -82,16 +81,18 @@ namespace Suite.Tests {
             Add(Model("tower.fbx", 600000, 4200000));
 
             var grid = (DataGridView)Private.Get(form, "listFiles");
-            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal(2, run.Do(() => grid.Rows.Count));
             object tower = Models[1];
             Assert.Equal(600010.0, (double?)Private.Get(tower, "X"));
             Assert.Equal(4200005.0, (double?)Private.Get(tower, "Y"));
             Assert.Equal("WGS 84 / UTM zone 33N", ((UIBase.Projection)Private.Get(tower, "Projection")).GetDescription());
-            Assert.True(form.Enabled);
+            Assert.True(run.Do(() => form.Enabled));
 
-            grid.ClearSelection();
-            grid.Rows[0].Selected = true;
-            Private.Call(form, "btnRemove_Click", form, EventArgs.Empty);
+            run.Do(() => {
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                Private.Call(form, "btnRemove_Click", form, EventArgs.Empty);
+            });
 
             Assert.Equal(new[] { "tower.fbx" }, Models.Cast<object>().Select(model => model.ToString()));
         }
@@ -100,7 +101,7 @@ namespace Suite.Tests {
         public void Feet_as_altitude_units_read_the_pivot_again_in_feet() {
             object hall = Add(Model("hall.fbx", 100, 200));
 
-            Private.Set(hall, "AltitudeUnits", UIBase.AltitudeUnits.Feet);
+            run.Do(() => Private.Set(hall, "AltitudeUnits", UIBase.AltitudeUnits.Feet));
 
             Assert.Equal(110 * 0.3048, (double)(double?)Private.Get(hall, "X"), 6);
             Assert.Equal(205 * 0.3048, (double)(double?)Private.Get(hall, "Y"), 6);
@@ -145,6 +146,7 @@ namespace Suite.Tests {
                 stream.SetLength(512L << 20);
 
             Import(processing => ((Button)Private.Get(processing, "btnCancel")).PerformClick());
+
 
             Assert.False(File.Exists(Path.Combine(folder, "big.3dml")));
             Assert.Empty(dialogs.Said);

@@ -110,6 +110,8 @@ namespace TerraExplorerX
 
         IFeatureGroups71 FeatureGroups { get; }
 
+        IFeatures71 ExecuteQuery(string AttributeFilter = "", int NumOfFeatures = -1, string FromDataSourceFeatureId = "", IGeometry AreaFilter = null);
+
         void Save();
     }
 

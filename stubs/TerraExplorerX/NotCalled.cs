@@ -170,6 +170,39 @@ namespace TerraExplorerX
         ITerraExplorerObject71 ICreator71.GetObject(string ObjectID) => throw new NotSupportedException();
     }
 
+    public partial class ViewerFeature
+    {
+        string IFeature71.DataSourceFeatureID { get => throw new NotSupportedException(); }
+
+        IFeatureAttributes71 IFeature71.FeatureAttributes { get => throw new NotSupportedException(); }
+
+        IGeometry IFeature71.GeometryZ { get => throw new NotSupportedException(); }
+
+        object IFeature71.GetParam(int Code) => throw new NotSupportedException();
+
+        object IFeature71.GetProperty(string Name) => throw new NotSupportedException();
+
+        string IFeature71.ID { get => throw new NotSupportedException(); }
+
+        string IFeature71.LayerID { get => throw new NotSupportedException(); }
+
+        ObjectTypeCode IFeature71.ObjectType { get => throw new NotSupportedException(); }
+
+        string IFeature71.ParentGroupID { get => throw new NotSupportedException(); }
+
+        bool IFeature71.SaveInFlyFile { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+
+        void IFeature71.SetParam(int Code, object Param) => throw new NotSupportedException();
+
+        bool IFeature71.Show { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+
+        FeatureState IFeature71.State { get => throw new NotSupportedException(); }
+
+        string IFeature71.this[string Namespace] { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+
+        IColor71 IFeature71.Tint { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+    }
+
     public partial class ViewerFeatureLayer
     {
         IAttributes71 IDataSourceInfo71.Attributes { get => throw new NotSupportedException(); }
@@ -177,6 +210,11 @@ namespace TerraExplorerX
         IBBox2D71 IDataSourceInfo71.BBox { get => throw new NotSupportedException(); }
 
         bool IDataSourceInfo71.HasZ { get => throw new NotSupportedException(); }
+    }
+
+    public partial class ViewerFeatures
+    {
+        object IFeatures71.this[object Index] { get => throw new NotSupportedException(); }
     }
 
     public partial class ViewerGeometry
@@ -201,7 +239,11 @@ namespace TerraExplorerX
 
         void IGeometry.StartEdit() => throw new NotSupportedException();
 
-        IWks IGeometry.Wks { get => throw new NotSupportedException(); }
+        string IWks.ExportToWKT() => throw new NotSupportedException();
+
+        void IWks.ImportFromWKB(object buffer) => throw new NotSupportedException();
+
+        void IWks.ImportFromWKT(string wkt) => throw new NotSupportedException();
     }
 
     public partial class ViewerMeshLayer

@@ -196,6 +196,10 @@ namespace TerraExplorerX
 
         public IFeatureGroup71 Polygon => this;
 
+        /// <summary>All the layer's features; the query's filters are not read here.</summary>
+        public IFeatures71 ExecuteQuery(string AttributeFilter = "", int NumOfFeatures = -1, string FromDataSourceFeatureId = "", IGeometry AreaFilter = null)
+            => new ViewerFeatures(item.Features.Select(text => new ViewerFeature(new ViewerGeometry(new WKTReader().Read(text)))).ToList());
+
         public IFeature71 CreateFeature(IGeometry Geometry, string Attributes = "")
         {
             item.Features.Add(((ViewerGeometry)Geometry).Value.AsText());
@@ -219,6 +223,24 @@ namespace TerraExplorerX
         }
     }
 
+    public partial class ViewerFeatures : IFeatures71
+    {
+        readonly List<ViewerFeature> features;
+
+        internal ViewerFeatures(List<ViewerFeature> features) { this.features = features; }
+
+        public int Count => features.Count;
+
+        public IEnumerator GetEnumerator() => features.GetEnumerator();
+    }
+
+    public partial class ViewerFeature : IFeature71
+    {
+        internal ViewerFeature(IGeometry geometry) { Geometry = geometry; }
+
+        public IGeometry Geometry { get; set; }
+    }
+
     public partial class ViewerClipboard : IClipboard71
     {
         readonly List<ViewerClipboardItem> items;
@@ -238,7 +260,7 @@ namespace TerraExplorerX
     }
 
     /// <summary>A geometry; NetTopologySuite does the geometric work.</summary>
-    public partial class ViewerGeometry : IGeometry, ISpatialOperator
+    public partial class ViewerGeometry : IGeometry, ISpatialOperator, IWks
     {
         internal ViewerGeometry(Geometry value) { Value = value; }
 
@@ -263,6 +285,10 @@ namespace TerraExplorerX
         }
 
         public ISpatialOperator SpatialOperator => this;
+
+        public IWks Wks => this;
+
+        public object ExportToWKB(bool b3Dimension) => new WKBWriter(ByteOrder.LittleEndian, false, b3Dimension).Write(Value);
 
         public IGeometry Union(IGeometry otherGeometry) => new ViewerGeometry(Value.Union(((ViewerGeometry)otherGeometry).Value));
     }

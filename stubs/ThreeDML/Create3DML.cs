@@ -226,10 +226,11 @@ namespace ThreeDML
 
         static double? Number(string text) => text == null ? (double?)null : double.Parse(text, CultureInfo.InvariantCulture);
 
-        /// <summary>A mesh stands where its vertices are, when the file gives them.</summary>
+        /// <summary>A mesh stands where its vertices are, when it is a file the parser reads (OBJ, FBX).</summary>
         static FeatureLayerPivot? Pivot(string path)
         {
-            if (!File.Exists(path) || string.Equals(System.IO.Path.GetExtension(path), ".3dml", StringComparison.OrdinalIgnoreCase))
+            string extension = System.IO.Path.GetExtension(path).ToLowerInvariant();
+            if (!File.Exists(path) || extension != ".obj" && extension != ".fbx")
                 return null;
             using (var parser = FeatureLayerParser.Create(path))
                 return parser.GetPivot("", 1.0);

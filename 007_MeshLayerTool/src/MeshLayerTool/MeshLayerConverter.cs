@@ -372,7 +372,7 @@ namespace MeshLayerTool
 			try
 			{
 				if (sgworld == null)
-					sgworld = (TerraExplorerX.SGWorld71)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("3A4F919D-65A8-11D5-85C1-0001023952C1")));
+					sgworld = new TerraExplorerX.SGWorld71();
 			}
 			catch (Exception ex)
 			{

@@ -86,13 +86,13 @@ namespace MeshLayerTool
             if (commandLineArgs.Length > 0)
             {
                 int index = Array.IndexOf(commandLineArgs, "-RunApp");
-                if (index >= 0 && commandLineArgs.Length > index)
+                if (index >= 0 && commandLineArgs.Length > index + 1)
                 {
                     useTE = (commandLineArgs[index + 1] == "TerraExplorer");
                 }
 
                 index = Array.IndexOf(commandLineArgs, "-Mode");
-                if (index >= 0 && commandLineArgs.Length > index)
+                if (index >= 0 && commandLineArgs.Length > index + 1)
                 {
                     // On a parse failure, the mode falls back to the first member,
                     // ImportMeshLayer.
@@ -100,14 +100,14 @@ namespace MeshLayerTool
 
                     index = Array.IndexOf(commandLineArgs, "-SubMode");
 
-                    if (index >= 0 && commandLineArgs.Length > index)
+                    if (index >= 0 && commandLineArgs.Length > index + 1)
                     {
                         Enum.TryParse(commandLineArgs[index + 1], out cutModelsMode);
 
                         if (cutModelsMode == CutModelsMode.ExtractArea)
                         {
                             index = Array.IndexOf(commandLineArgs, "-FeatureLayer");
-                            if (index >= 0 && commandLineArgs.Length > index)
+                            if (index >= 0 && commandLineArgs.Length > index + 1)
                             {
                                 areaLayer = commandLineArgs[index + 1];
                             }
@@ -115,13 +115,13 @@ namespace MeshLayerTool
                     }
                 }
                 index = Array.IndexOf(commandLineArgs, "-Filter");
-                if (index >= 0 && commandLineArgs.Length > index)
+                if (index >= 0 && commandLineArgs.Length > index + 1)
                 {
                     selectedFilter = commandLineArgs[index + 1];
                 }
 
                 index = Array.IndexOf(commandLineArgs, "-ac");
-                if (index >= 0 && commandLineArgs.Length > index)
+                if (index >= 0 && commandLineArgs.Length > index + 1)
                 {
                     _cookie = commandLineArgs[index + 1];
                 }
@@ -609,9 +609,8 @@ namespace MeshLayerTool
             {
                 if (sgworld == null)
                 {
-                    // Attaches to TerraExplorer through COM when no instance is held yet.
-                    var type = Marshal.GetTypeFromCLSID(new Guid("3A4F919D-65A8-11D5-85C1-0001023952C1"));
-                    sgworld = (SGWorld71)Activator.CreateInstance(type);
+                    // Attaches to the viewer when no instance is held yet.
+                    sgworld = new SGWorld71();
                 }
 
                 if (sgworld != null)
@@ -721,15 +720,16 @@ namespace MeshLayerTool
             if (e.ColumnIndex == (int)GridLayerColumn.BUFFER)
             {
                 // Rewrites the parsed number in its canonical form, for example 1.50 becomes 1.5.
-                // Writing it raises CellValueChanged again, but the second pass yields the same
-                // text.
+                // Writing it raises CellValueChanged again, and the second pass finds the text
+                // canonical already and writes nothing.
                 if (dataGridLayers.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
                 {
                     return;
                 }
 
                 double dblValue;
-                if (double.TryParse(dataGridLayers.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(), out dblValue))
+                if (double.TryParse(dataGridLayers.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(), out dblValue)
+                    && !dblValue.ToString().Equals(dataGridLayers.Rows[e.RowIndex].Cells[e.ColumnIndex].Value))
                 {
                     dataGridLayers.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = dblValue.ToString();
                 }

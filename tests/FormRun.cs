@@ -1,0 +1,99 @@
+namespace Suite.Tests {
+    using System;
+    using System.Collections.Concurrent;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Threading;
+    using System.Windows.Forms;
+    using Xunit;
+
+    /// <summary>
+    /// Runs a program's form as its Main does with Application.Run; answers its message boxes
+    /// (and keeps their texts) and cancels its file dialogs, as a user would. All the forms run,
+    /// one after the other, on one UI thread, the process's first, as in a program.
+    /// </summary>
+    sealed class FormRun : IDisposable {
+        static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+        static readonly Thread UiThread = StartUiThread();
+        readonly ManualResetEventSlim shown = new ManualResetEventSlim();
+        readonly ManualResetEventSlim ended = new ManualResetEventSlim();
+        readonly List<string> messages = new List<string>();
+
+        static Thread StartUiThread() {
+            // WinForms starts on a thread of its own, which keeps what a tool posts to "the
+            // application" after the tool has ended (Application.Exit from a worker thread), so
+            // that it cannot end the next tool's run.
+            var start = new Thread(() => SystemInformation.WorkingArea.ToString());
+            start.Start();
+            start.Join();
+            var thread = new Thread(() => {
+                foreach (var action in Work.GetConsumingEnumerable())
+                    action();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return thread;
+        }
+
+        public FormRun(Func<Form> create) {
+            Work.Add(() => {
+                var answering = new System.Windows.Forms.Timer { Interval = 100 };
+                try {
+                    Form = create();
+                    answering.Tick += (s, e) => AnswerDialogs();
+                    answering.Start();
+                    Form.Shown += (s, e) => shown.Set();
+                    Application.Run(Form);
+                }
+                finally {
+                    answering.Dispose();
+                    ended.Set();
+                }
+            });
+            Assert.True(WaitHandle.WaitAny(new[] { shown.WaitHandle, ended.WaitHandle }, 30000) == 0, "the form was not shown");
+        }
+
+        public Form Form { get; private set; }
+
+        /// <summary>How message boxes are answered.</summary>
+        public DialogResult Answer { get; set; } = DialogResult.Yes;
+
+        public string[] Messages {
+            get {
+                lock (messages)
+                    return messages.ToArray();
+            }
+        }
+
+        public T Do<T>(Func<T> action) => (T)Form.Invoke(action);
+
+        public void Do(Action action) => Form.Invoke(action);
+
+        /// <summary>Waits, letting the form work, until the condition holds.</summary>
+        public static void Until(Func<bool> condition, string what, int seconds = 60) {
+            for (var end = DateTime.Now.AddSeconds(seconds); !condition(); Thread.Sleep(100))
+                Assert.True(DateTime.Now < end, "timed out waiting: " + what);
+        }
+
+        public bool Ended => ended.IsSet;
+
+        void AnswerDialogs() {
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) {
+                if (open.GetType().Name == "MessageBoxForm") {
+                    lock (messages)
+                        messages.Add((string)Private.Get(open, "msgbox_text"));
+                    open.DialogResult = Answer;
+                }
+                else if (open.GetType().Name == "DialogForm") {
+                    open.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        public void Dispose() {
+            if (!Ended)
+                Form.Invoke(new Action(Form.Close));
+            Assert.True(ended.Wait(30000), "the form did not close");
+        }
+    }
+}
