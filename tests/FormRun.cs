@@ -9,7 +9,8 @@ namespace Suite.Tests {
 
     /// <summary>
     /// Runs a program's form as its Main does with Application.Run; answers its message boxes
-    /// (and keeps their texts) and cancels its file dialogs, as a user would. All the forms run,
+    /// (and keeps their texts) and its file dialogs (with the paths queued in Files, else
+    /// Cancel), as a user would. All the forms run,
     /// one after the other, on one UI thread, the process's first, as in a program.
     /// </summary>
     sealed class FormRun : IDisposable {
@@ -43,6 +44,8 @@ namespace Suite.Tests {
                     answering.Tick += (s, e) => AnswerDialogs();
                     answering.Start();
                     Form.Shown += (s, e) => shown.Set();
+                    if (Form.Visible) // shown already, as a plug-in shows its form
+                        shown.Set();
                     Application.Run(Form);
                 }
                 finally {
@@ -50,13 +53,16 @@ namespace Suite.Tests {
                     ended.Set();
                 }
             });
-            Assert.True(WaitHandle.WaitAny(new[] { shown.WaitHandle, ended.WaitHandle }, 30000) == 0, "the form was not shown");
+            Assert.True(WaitHandle.WaitAny(new[] { shown.WaitHandle, ended.WaitHandle }, 30000) != WaitHandle.WaitTimeout, "the form neither showed nor ended");
         }
 
         public Form Form { get; private set; }
 
         /// <summary>How message boxes are answered.</summary>
         public DialogResult Answer { get; set; } = DialogResult.Yes;
+
+        /// <summary>The paths the next file dialogs are answered with, one each.</summary>
+        public readonly ConcurrentQueue<string> Files = new ConcurrentQueue<string>();
 
         public string[] Messages {
             get {
@@ -84,8 +90,14 @@ namespace Suite.Tests {
                         messages.Add((string)Private.Get(open, "msgbox_text"));
                     open.DialogResult = Answer;
                 }
-                else if (open.GetType().Name == "DialogForm") {
-                    open.DialogResult = DialogResult.Cancel;
+                else if (open.GetType().Name == "DialogForm" && open.Visible) {
+                    if (Files.TryDequeue(out string path)) {
+                        object dialog = Private.Get(open, "owner");
+                        ((ComboBox)Private.Get(dialog, "fileNameComboBox")).Text = path;
+                        ((Button)Private.Get(dialog, "openSaveButton")).PerformClick();
+                    }
+                    else
+                        open.DialogResult = DialogResult.Cancel;
                 }
             }
         }
@@ -94,6 +106,15 @@ namespace Suite.Tests {
             if (!Ended)
                 Form.Invoke(new Action(Form.Close));
             Assert.True(ended.Wait(30000), "the form did not close");
+            // As when a program's process ends: no form of this run stays open into the next
+            // (a form that ends itself while it loads can stay in OpenForms).
+            var cleared = new ManualResetEventSlim();
+            Work.Add(() => {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    open.Dispose();
+                cleared.Set();
+            });
+            Assert.True(cleared.Wait(30000), "the forms were not cleared");
         }
     }
 }

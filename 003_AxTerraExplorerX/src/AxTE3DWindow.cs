@@ -100,6 +100,18 @@ namespace AxTerraExplorerX {
             }
         }
 
+        /// <summary>
+        /// With no class id there is no native control, so the host creates no window to hold one
+        /// and has none to show or hide.
+        /// </summary>
+        protected override void CreateHandle()
+        {
+        }
+
+        protected override void SetVisibleCore(bool value)
+        {
+        }
+
         internal void RaiseOnOnKeyboardMessage(object sender, _ITE3DWindowEvents_OnKeyboardMessageEvent e)
         {
             this.OnKeyboardMessage?.Invoke(sender, e);

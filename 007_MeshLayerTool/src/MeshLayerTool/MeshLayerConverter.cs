@@ -285,7 +285,9 @@ namespace MeshLayerTool
 					{
 					}
 
-					Application.Exit();
+					// Ended on the UI thread: called from this worker thread, the exit can leave the
+					// form open.
+					Invoke(new Action(Application.Exit));
 				}
 				catch (Exception)
 				{

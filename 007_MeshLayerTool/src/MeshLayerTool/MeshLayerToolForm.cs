@@ -441,7 +441,9 @@ namespace MeshLayerTool
                 if (useTE)
                 {
                     releaseThisFormAppartTE = true;
-                    Application.Exit();
+                    // Ended on the UI thread: called from this worker thread, the exit can leave
+                    // the form open.
+                    this.Invoke(new Action(Application.Exit));
                 }
             }
 

@@ -12,6 +12,12 @@ using Ionic.Zip;
 using AxTerraExplorerX;
 using Application = System.Windows.Forms.Application;
 using Newtonsoft.Json;
+using TerraExplorerOptions = TEZCreator.TEZActions.__5_TerraExplorerOptions;
+using PackageAndConfigureGlobeData = TEZCreator.TEZActions.__1_PackageAndConfigureGlobeData;
+using PackageFullTools = TEZCreator.TEZActions.__2_PackageFullTools;
+using PackageDataLibraries = TEZCreator.TEZActions.__4_PackageDataLibraries;
+using CombineTEZs = TEZCreator.TEZActions.__6_CombineTEZs;
+using PackageLicenses = TEZCreator.TEZActions.__7_PackageLicenses;
 
 namespace TEZCreator
 {
@@ -254,8 +260,8 @@ namespace TEZCreator
             }
 
             var outputTEZOption = commandLineOptions.FindResult("outputTEZ");
-            if (outputTEZOption == null)
-            { return; } // No point in continuing if we don't have an output TEZ name
+            if (outputTEZOption == null || string.IsNullOrEmpty((string)outputTEZOption.GetValue()))
+            { return; } // No point in continuing if we don't have an output TEZ name (given last or empty, it would name the temp folder itself)
             string sTEZName = outputTEZOption.GetValue();
             Helper.SaveLocation = sTEZName;
             // The work folder is named after the output file. For example, "C:\out\MyAddon.tez"

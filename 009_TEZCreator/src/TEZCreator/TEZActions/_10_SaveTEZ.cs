@@ -42,7 +42,7 @@ namespace TEZCreator.TEZActions
             oSFD.CheckPathExists = true;
             oSFD.OverwritePrompt = true;
             // Cancelling the dialog clears Helper.SaveLocation, so a path chosen earlier is
-            // dropped rather than kept.
+            // dropped rather than kept, and Next stays off until a path is chosen.
             Helper.SaveLocation = (oSFD.ShowDialog() == DialogResult.OK) ? oSFD.FileName : "";
             if (!string.IsNullOrWhiteSpace(Helper.SaveLocation))
             {
@@ -57,6 +57,7 @@ namespace TEZCreator.TEZActions
                 }
                 else _CanGoForward = true;
             }
+            else _CanGoForward = false;
             txt_SaveLocation.Text = Helper.SaveLocation;
             // The wizard may advance only while a non-empty save location is set.
             WizardController.CanGoNext = !string.IsNullOrEmpty(Helper.SaveLocation);

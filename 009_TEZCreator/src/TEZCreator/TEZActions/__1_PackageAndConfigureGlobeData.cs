@@ -570,12 +570,12 @@ namespace TEZCreator.TEZActions
                         Directory.CreateDirectory(stringStartPageFolder);
                     var autoStartPathForXml = autoStartPath;
 
-                    // Only absolute paths (drive letter or UNC) are trimmed. The part after
+                    // Only absolute paths (drive letter, UNC or, here, a leading '/') are trimmed. The part after
                     // "PackagedFlys" is kept because OpenFly2 in the start page adds that folder
                     // back. For example, "C:\tmp\PackagedFlys\fly_ab\a.fly" becomes
                     // "fly_ab\a.fly".
-                    if (autoStartPath[1] == ':' || (autoStartPath[0] == '\\' && autoStartPath[1] == '\\')){
-                        var splitPath = autoStartPath.Split('\\');
+                    if (autoStartPath[1] == ':' || (autoStartPath[0] == '\\' && autoStartPath[1] == '\\') || autoStartPath[0] == '/'){
+                        var splitPath = autoStartPath.Split('\\', '/');
                         if (splitPath.Length == 1) {
                             autoStartPathForXml = Path.GetFileName(autoStartPath);                    
                         }else{
