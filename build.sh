@@ -3,7 +3,7 @@
 # part, stub and test, and runs the tests under Xvfb. Its last line is "N passed, N failed".
 set -e
 cd "$(dirname "$0")"
-missing=$(for package in mono-complete xvfb xauth x11-utils gcc; do dpkg -s $package >/dev/null 2>&1 || echo $package; done)
+missing=$(for package in mono-complete xvfb xauth x11-utils xdg-utils gcc; do dpkg -s $package >/dev/null 2>&1 || echo $package; done)
 if [ -n "$missing" ]; then
     sudo=; [ "$(id -u)" = 0 ] || sudo=sudo
     $sudo apt-get update -q

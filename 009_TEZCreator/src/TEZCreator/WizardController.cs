@@ -133,7 +133,7 @@ namespace TEZCreator
         internal static void Finish_Click(frmMain parentForm)
         {
             if (OnFinishOpenFolderWithCreatedFile)
-                Process.Start(Path.GetDirectoryName(Path.GetFullPath(Helper.SaveLocation)));
+                Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? "xdg-open" : "explorer.exe", "\"" + Path.GetDirectoryName(Path.GetFullPath(Helper.SaveLocation)) + "\"");
             if (OnFinishResetWizard)
             {
                 DeInit();
