@@ -20,6 +20,9 @@ namespace Suite.Tests {
         readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "tez-" + Guid.NewGuid().ToString("N"))).FullName;
         readonly string output;
 
+        /// <summary>The tool's work folder for that output, in the temp folder.</summary>
+        string Work => Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(output));
+
         /// <summary>Sets the command line the process was started with, as Environment reads it.</summary>
         [DllImport("__Internal")]
         static extern int mono_runtime_set_main_args(int argc, string[] argv);
@@ -41,11 +44,10 @@ namespace Suite.Tests {
             ((IList)Private.Get(Helper, "ErrorText")).Clear();
             Directory.Delete(folder, true);
             // What a run leaves in the temp folder: its work folder after a failure, the unsigned zip.
-            string work = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(output));
-            if (Directory.Exists(work))
-                Directory.Delete(work, true);
-            File.Delete(work + ".zip");
-            File.Delete(work + "_signed.zip");
+            if (Directory.Exists(Work))
+                Directory.Delete(Work, true);
+            File.Delete(Work + ".zip");
+            File.Delete(Work + "_signed.zip");
         }
 
         /// <summary>Starts the tool as its Main does, with that command line.</summary>
@@ -53,6 +55,14 @@ namespace Suite.Tests {
             string[] commandLine = new[] { Path.Combine(Programs.Folder, "TEZCreator.exe") }.Concat(arguments).ToArray();
             mono_runtime_set_main_args(commandLine.Length, commandLine);
             return new FormRun(() => (Form)Activator.CreateInstance(Tool.GetType("TEZCreator.frmMain")));
+        }
+
+        /// <summary>Runs the tool with that command line until it ends; returns what its message boxes said.</summary>
+        static string[] RunCommandLine(params string[] arguments) {
+            using (var run = Start(arguments)) {
+                FormRun.Until(() => run.Ended, "the command line run");
+                return run.Messages;
+            }
         }
 
         string Write(string relative, string content = "data") {
@@ -137,10 +147,7 @@ namespace Suite.Tests {
         [Fact]
         public void OtherLicenceTypesAreRefusedBeforeAnyJob() {
             ViewerWorld.VersionType = default(TEVersionType);
-            using (var run = Start("--outputTEZ", output, "--addLicenseURL", "http://licences.example/")) {
-                FormRun.Until(() => run.Ended, "the tool to close");
-                Assert.StartsWith("You must have a Pro license", run.Messages.Single());
-            }
+            Assert.StartsWith("You must have a Pro license", RunCommandLine("--outputTEZ", output, "--addLicenseURL", "http://licences.example/").Single());
             Assert.False(File.Exists(output));
         }
 
@@ -152,11 +159,10 @@ namespace Suite.Tests {
             Write("Libraries/Roads/layer.shp", "shapes");
             string fly = Write("Globe/City.fly", "<fly />");
             string flyXml = $"<Package><Fly><Path>{fly}</Path><Description>Our city</Description><StartPage>true</StartPage></Fly><TechnicalEmail>help@example.org</TechnicalEmail></Package>";
-            using (var run = Start("--outputTEZ", output, "--addToolXML", tool, "--addDataLibrary", library,
+            RunCommandLine("--outputTEZ", output, "--addToolXML", tool, "--addDataLibrary", library,
                 "--addTEZ", Tez("Other.tez", "Extra/readme.txt", "from another package"), "--addLicense", Write("Licences/SLTerraExplorerPro.lic", "licence"),
                 "--addLicenseURL", "http://licences.example/", "--addFly", flyXml, "--setTEOptions", "<Options><Speed>1</Speed><HeadUpDisplay>9</HeadUpDisplay></Options>",
-                "--signfile", Pfx("signer.pfx"), "--signpass", "secret"))
-                FormRun.Until(() => run.Ended, "the command line run");
+                "--signfile", Pfx("signer.pfx"), "--signpass", "secret");
 
             var entries = Entries(output);
             Assert.Equal("<Tool caption=\"Measure\" />", entries["Measure/Tool.xml"]);
@@ -176,7 +182,7 @@ namespace Suite.Tests {
             Assert.DoesNotContain("support@mitadex.com", startPage);
             Assert.True(entries.ContainsKey("StartPage/texp_license.htm") && entries.ContainsKey("StartPage/img/Globe.gif"));
             Assert.False(entries.ContainsKey("META-INF/properties.xml"));
-            Assert.False(Directory.Exists(Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(output))), "the work folder is removed");
+            Assert.False(Directory.Exists(Work), "the work folder is removed");
             AssertSigned(output);
         }
 
@@ -185,8 +191,7 @@ namespace Suite.Tests {
             string fly = Write("Globe/City.fly", "<fly />");
             Write("Globe/textures/roof.png", "roof");
             string flyJson = "{\"flyLayers\":[{\"path\":\"" + fly + "\",\"includeFolder\":true,\"toggleLayer\":true,\"autoStart\":true}]}";
-            using (var run = Start("--outputTEZ", output, "--addFly", flyJson, "--signfile", Pfx("signer.pfx"), "--signpass", "wrong"))
-                FormRun.Until(() => run.Ended, "the command line run");
+            RunCommandLine("--outputTEZ", output, "--addFly", flyJson, "--signfile", Pfx("signer.pfx"), "--signpass", "wrong");
 
             var entries = Entries(output);
             string toggle = entries.Keys.Single(name => name.EndsWith("/City.html")).Split('/')[0];
@@ -204,14 +209,11 @@ namespace Suite.Tests {
 
         [Fact]
         public void CommandLineHelpListsTheOptionsAndPackagesNothing() {
-            using (var run = Start("--help", "--outputTEZ", output)) {
-                FormRun.Until(() => run.Ended, "the command line run");
-                string help = run.Messages.Single();
-                Assert.Contains("--outputTEZ arg", help);
-                Assert.Contains("--addFly arg", help);
-                Assert.Contains("<Speed>0/1/2</Speed>", help);
-                Assert.Contains("<HeadUpDisplay>16</HeadUpDisplay>", help);
-            }
+            string help = RunCommandLine("--help", "--outputTEZ", output).Single();
+            Assert.Contains("--outputTEZ arg", help);
+            Assert.Contains("--addFly arg", help);
+            Assert.Contains("<Speed>0/1/2</Speed>", help);
+            Assert.Contains("<HeadUpDisplay>16</HeadUpDisplay>", help);
             Assert.False(File.Exists(output));
         }
 

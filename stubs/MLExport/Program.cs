@@ -8,7 +8,6 @@
 namespace MLExport
 {
     using System;
-    using System.Collections.Generic;
     using System.IO;
     using NetTopologySuite.IO;
     using ThreeDML;
@@ -19,9 +18,7 @@ namespace MLExport
     {
         static int Main(string[] args)
         {
-            var options = new Dictionary<string, string>();
-            for (int i = 0; i + 1 < args.Length; i += 2)
-                options[args[i]] = args[i + 1];
+            var options = Options(args);
             if (!options.TryGetValue("-tsk", out string task) || task != "EXTRACT_AREA" && task != "EXTRACT_FLID")
                 return Fail("Unknown task {0}", task ?? "");
             if (!options.TryGetValue("-sfn", out string source) || !options.TryGetValue("-dp", out string folder))
@@ -46,9 +43,7 @@ namespace MLExport
             try
             {
                 var input = remote ? DbDriver.SFS(server + "?Layer=" + Uri.EscapeDataString(source), readOnly: true) : DbDriver.SQLite(source, readOnly: true);
-                var run = new Extract3DML(input, DbDriver.SQLite(target, readOnly: false), area, synchronizationToken: token).ExecuteAsync();
-                while (!run.Wait(200))
-                    Progress(token.BuildProgressStatus);
+                Follow(new Extract3DML(input, DbDriver.SQLite(target, readOnly: false), area, synchronizationToken: token).ExecuteAsync(), token);
                 Progress(100);
                 return 0;
             }

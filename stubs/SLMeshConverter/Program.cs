@@ -23,9 +23,7 @@ namespace SLMeshConverter
     {
         static int Main(string[] args)
         {
-            var options = new Dictionary<string, string>();
-            for (int i = 0; i + 1 < args.Length; i += 2)
-                options[args[i]] = args[i + 1];
+            var options = Options(args);
             options.TryGetValue("-in", out string input);
             options.TryGetValue("-out", out string output);
             options.TryGetValue("-f", out string format);
@@ -51,11 +49,9 @@ namespace SLMeshConverter
                     creation.Projection = Read(options, "-wktout") ?? Create3DML.GetMeshProjection(input) ?? new Projection(4326);
                     var token = new SynchronizationToken();
                     creation.SynchronizationToken = token;
-                    var run = creation.ExecuteAsync();
                     try
                     {
-                        while (!run.Wait(200))
-                            Progress(token.BuildProgressStatus);
+                        Follow(creation.ExecuteAsync(), token);
                     }
                     catch (AggregateException failure)
                     {

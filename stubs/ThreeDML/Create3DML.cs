@@ -287,6 +287,15 @@ namespace ThreeDML
             }
         }
 
+        /// <summary>The area's bounds, for the @MinX, @MaxX, @MinY and @MaxY of a query.</summary>
+        internal static void AddArea(SqliteCommand command, Box2D area)
+        {
+            command.Parameters.AddWithValue("@MinX", area.MinX);
+            command.Parameters.AddWithValue("@MaxX", area.MaxX);
+            command.Parameters.AddWithValue("@MinY", area.MinY);
+            command.Parameters.AddWithValue("@MaxY", area.MaxY);
+        }
+
         internal static long Insert(SqliteConnection connection, string table, IDictionary<string, object> values)
         {
             using (var command = connection.CreateCommand())

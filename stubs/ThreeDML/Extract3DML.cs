@@ -74,12 +74,7 @@ namespace ThreeDML
             {
                 command.CommandText = query;
                 if (area != null)
-                {
-                    command.Parameters.AddWithValue("@MinX", area.MinX);
-                    command.Parameters.AddWithValue("@MaxX", area.MaxX);
-                    command.Parameters.AddWithValue("@MinY", area.MinY);
-                    command.Parameters.AddWithValue("@MaxY", area.MaxY);
-                }
+                    Storage.AddArea(command, area);
                 using (var reader = command.ExecuteReader())
                 {
                     var rows = new List<Dictionary<string, object>>();
@@ -179,10 +174,7 @@ namespace ThreeDML.Db
             using (var command = new SqliteCommand("SELECT COALESCE(SUM(Size), 0) FROM Source WHERE ProjectId = @ProjectId AND X BETWEEN @MinX AND @MaxX AND Y BETWEEN @MinY AND @MaxY", connection))
             {
                 command.Parameters.AddWithValue("@ProjectId", project.Id);
-                command.Parameters.AddWithValue("@MinX", box.MinX);
-                command.Parameters.AddWithValue("@MaxX", box.MaxX);
-                command.Parameters.AddWithValue("@MinY", box.MinY);
-                command.Parameters.AddWithValue("@MaxY", box.MaxY);
+                Storage.AddArea(command, box);
                 return Convert.ToInt64(command.ExecuteScalar());
             }
         }
