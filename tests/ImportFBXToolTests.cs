@@ -79,13 +79,17 @@ namespace Suite.Tests {
         public void Added_models_are_listed_with_the_pivot_and_projection_read_from_their_files_and_can_be_removed() {
             Add(Model("hall.fbx", 500000, 4100000));
             Add(Model("tower.fbx", 600000, 4200000));
+            string shed = Model("shed.fbx", 1, 1);
+            File.WriteAllText(Path.ChangeExtension(shed, ".prj"), "UTM");
+            Add(shed);
 
             var grid = (DataGridView)Private.Get(form, "listFiles");
-            Assert.Equal(2, run.Do(() => grid.Rows.Count));
+            Assert.Equal(3, run.Do(() => grid.Rows.Count));
             object tower = Models[1];
             Assert.Equal(600010.0, (double?)Private.Get(tower, "X"));
             Assert.Equal(4200005.0, (double?)Private.Get(tower, "Y"));
             Assert.Equal("WGS 84 / UTM zone 33N", ((UIBase.Projection)Private.Get(tower, "Projection")).GetDescription());
+            Assert.Equal("WGS 84", ((UIBase.Projection)Private.Get(Models[2], "Projection")).GetDescription());
             Assert.True(run.Do(() => form.Enabled));
 
             run.Do(() => {
@@ -94,7 +98,7 @@ namespace Suite.Tests {
                 Private.Call(form, "btnRemove_Click", form, EventArgs.Empty);
             });
 
-            Assert.Equal(new[] { "tower.fbx" }, Models.Cast<object>().Select(model => model.ToString()));
+            Assert.Equal(new[] { "tower.fbx", "shed.fbx" }, Models.Cast<object>().Select(model => model.ToString()));
         }
 
         [Fact]

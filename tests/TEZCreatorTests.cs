@@ -161,7 +161,7 @@ namespace Suite.Tests {
             string flyXml = $"<Package><Fly><Path>{fly}</Path><Description>Our city</Description><StartPage>true</StartPage></Fly><TechnicalEmail>help@example.org</TechnicalEmail></Package>";
             RunCommandLine("--outputTEZ", output, "--addToolXML", tool, "--addDataLibrary", library,
                 "--addTEZ", Tez("Other.tez", "Extra/readme.txt", "from another package"), "--addLicense", Write("Licences/SLTerraExplorerPro.lic", "licence"),
-                "--addLicenseURL", "http://licences.example/", "--addFly", flyXml, "--setTEOptions", "<Options><Speed>1</Speed><HeadUpDisplay>9</HeadUpDisplay></Options>",
+                "--addLicenseURL", "http://licences.example/", "--addFly", flyXml, "--setTEOptions", "<Options><Speed>1</Speed><HeadUpDisplay>9</HeadUpDisplay><ShowMGRS>1</ShowMGRS></Options>",
                 "--signfile", Pfx("signer.pfx"), "--signpass", "secret");
 
             var entries = Entries(output);
@@ -174,6 +174,7 @@ namespace Suite.Tests {
             Assert.Equal("<Floating><ServerUrl>http://licences.example/Client/ClientCalls.aspx</ServerUrl></Floating>", entries["License/SLFloat.xml"]);
             Assert.Contains("SGWorld.SetOptionParam(\"Speed\", 1);", entries["TEOptions/teoptions.html"]);
             Assert.Contains("SGWorld.SetOptionParam(\"HeadUpDisplay\", 9);", entries["TEOptions/teoptions.html"]);
+            Assert.Contains("SGWorld.SetOptionParam(\"ShowMGRS\", 1);", entries["TEOptions/teoptions.html"]);
             Assert.Contains("id=\"TEOp000\"", entries["TEOptions/Tool.xml"]);
             string packagedFly = entries.Keys.Single(name => name.StartsWith("PackagedFlys/fly_") && name.EndsWith("/City.fly"));
             string startPage = entries["StartPage/texp_default.htm"];

@@ -29,12 +29,29 @@ namespace Create3DMLExample
             LayerPivot? first = null;
             foreach (string model in args)
             {
-                LayerPivot? pivot = creator.GetLayerPivot(model);
+                LayerPivot? pivot;
+                try
+                {
+                    pivot = creator.GetLayerPivot(model);
+                }
+                catch (FileNotFoundException missing)
+                {
+                    Console.WriteLine($"error: {missing.Message}");
+                    continue;
+                }
                 first = first ?? pivot;
                 Console.WriteLine($"{model}: pivot {pivot?.X}, {pivot?.Y}");
                 creator.AddBIMDataSource(Path.GetFileNameWithoutExtension(model), model, pivot?.WKT, pivot?.X ?? 0, pivot?.Y ?? 0);
             }
-            creator.BeginCreation(created);
+            try
+            {
+                creator.BeginCreation(created);
+            }
+            catch (InvalidOperationException invalid)
+            {
+                Console.WriteLine($"error: {invalid.Message}");
+                return 1;
+            }
             finished.WaitOne();
             Console.WriteLine($"finished: {created}");
             Print(created);

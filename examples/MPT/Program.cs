@@ -30,7 +30,15 @@ namespace MPTExample
             foreach (string output in new[] { Path.ChangeExtension(image, ".mpt"), Path.ChangeExtension(image, null) + "-2.mpt" })
             {
                 shown = -1;
-                Console.WriteLine($"converting to {output}: started {converter.CreateAnMPT(image, output, "gdal", MPUType.MpuType_Image)}");
+                try
+                {
+                    Console.WriteLine($"converting to {output}: started {converter.CreateAnMPT(image, output, "gdal", MPUType.MpuType_Image)}");
+                }
+                catch (FileNotFoundException missing)
+                {
+                    Console.WriteLine($"error: {missing.Message}");
+                    return 1;
+                }
                 done.WaitOne();
             }
 

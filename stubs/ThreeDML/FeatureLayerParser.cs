@@ -60,14 +60,21 @@ namespace ThreeDML.FeatureLayer
                     var values = coordinates.Where((value, index) => index % 3 == axis).ToList();
                     return (values.Min() + values.Max()) / 2 * unitScale;
                 }
-                return new FeatureLayerPivot { X = Centre(0), Y = Centre(1), Height = Centre(2), WKT = GetProjection().WKT };
+                return new FeatureLayerPivot { X = Centre(0), Y = Centre(1), Height = Centre(2), WKT = ReadPrj() };
             }
 
             /// <summary>The .prj beside the file, else the unknown system.</summary>
             public Projection GetProjection()
             {
+                string wkt = ReadPrj();
+                return wkt.Length > 0 ? new Projection(wkt) : Projection.Unknown;
+            }
+
+            /// <summary>The text of the .prj beside the file as it stands, unread; empty when there is none.</summary>
+            string ReadPrj()
+            {
                 string prj = Path.ChangeExtension(path, ".prj");
-                return File.Exists(prj) ? new Projection(File.ReadAllText(prj).Trim()) : Projection.Unknown;
+                return File.Exists(prj) ? File.ReadAllText(prj).Trim() : "";
             }
 
             public void Dispose()

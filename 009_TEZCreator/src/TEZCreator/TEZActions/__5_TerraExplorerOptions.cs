@@ -89,7 +89,7 @@ namespace TEZCreator.TEZActions
             });
 
             controlPropertyMap.Add("cbPyramidCreation", "SuggestPyramidCreation", PropertyType.PropertyTypeInt, null);
-            controlPropertyMap.Add("cb_showMgrs", "ModelsCacheSize", PropertyType.PropertyTypeInt, null);
+            controlPropertyMap.Add("cb_showMgrs", "ShowMGRS", PropertyType.PropertyTypeInt, null);
             controlPropertyMap.Add("chkShowMeasurements", "ShowMeasuresOnObject", PropertyType.PropertyTypeInt, null);
             controlPropertyMap.Add("btn_hudColor", "HudColor", PropertyType.PropertyTypeInt, null);
 
