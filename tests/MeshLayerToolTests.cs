@@ -58,7 +58,7 @@ namespace Suite.Tests {
             }
         }
 
-        /// <summary>The viewer's project: a group with a polygon layer, and the selected mesh layer.</summary>
+        /// <summary>The viewer's project: a group with a polygon layer, and the selected mesh layer, whose objects it offers as features.</summary>
         string Project(string mesh, string selected = "3") {
             File.WriteAllText(Path.Combine(folder, "parcels.shp"), "polygons");
             string project = Path.Combine(folder, "project.json");
@@ -69,7 +69,7 @@ namespace Suite.Tests {
                     new JObject { ["ID"] = "1", ["Kind"] = "Group", ["Name"] = "Areas", ["Items"] = new JArray {
                         new JObject { ["ID"] = "2", ["Kind"] = "FeatureLayer", ["Name"] = "Parcels", ["GeometryType"] = 2, ["ConnectionString"] = "TEPlugName=OGR;FileName=parcels.shp",
                             ["Features"] = new JArray { "POLYGON ((0 0, 10 0, 10 10, 0 10, 0 0))" } } } },
-                    new JObject { ["ID"] = "3", ["Kind"] = "MeshLayer", ["Name"] = "City", ["Path"] = mesh },
+                    new JObject { ["ID"] = "3", ["Kind"] = "MeshLayer", ["Name"] = "City", ["Path"] = mesh, ["Features"] = new JArray { "POLYGON ((4 4, 8 4, 8 8, 4 8, 4 4))" } },
                 },
             }.ToString());
             return project;
@@ -103,6 +103,15 @@ namespace Suite.Tests {
 
         static void Type(FormRun run, string box, string text) => run.Do(() => ((TextBox)Private.Get(run.Form, box)).Text = text);
 
+        /// <summary>A click on a cell of the layer grid, as the mouse gives it.</summary>
+        static void ClickCell(FormRun run, int row, int column) => run.Do(() => {
+            var grid = (DataGridView)Private.Get(run.Form, "dataGridLayers");
+            var bounds = grid.GetCellDisplayRectangle(column, row, false);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2, 0);
+            foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                Private.Call(grid, step, click);
+        });
+
         static bool Working(FormRun run) => run.Do(() => (bool)Private.Get(run.Form, "isWorking"));
 
         [Fact]
@@ -115,6 +124,12 @@ namespace Suite.Tests {
 
                 FormRun.Until(() => !Working(run), "the import");
                 Assert.Equal(new[] { "Mesh city" }, Titles(Path.Combine(output, "city.3dml")));
+
+                Type(run, "textMeshModel", Mesh("tower.obj", 300, 400));
+                Click(run, "Create");
+
+                FormRun.Until(() => !Working(run), "the second import");
+                Assert.Equal(new[] { "Mesh tower" }, Titles(Path.Combine(output, "tower.3dml")));
                 Assert.Empty(run.Messages);
             }
         }
@@ -159,9 +174,9 @@ namespace Suite.Tests {
                     var grid = (DataGridView)Private.Get(run.Form, "dataGridLayers");
                     Assert.Equal("Parcels", grid.Rows[0].Cells[1].Value);
                     Assert.Equal(Path.Combine(folder, "parcels.shp"), grid.Rows[0].Cells[2].Value);
-                    grid.Rows[0].Cells[0].Value = true;
                     ((CheckBox)Private.Get(run.Form, "chkReplace3DML")).Checked = true;
                 });
+                ClickCell(run, 0, 0);
                 Type(run, "textOutputFolder", output);
 
                 Click(run, "Create");
@@ -175,16 +190,14 @@ namespace Suite.Tests {
         }
 
         [Theory]
-        [InlineData("ExtractClassify", "", new[] { "Models inside", "Models outside" })]
-        [InlineData("ExtractSelection", "2", new[] { "Models inside" })]
-        [InlineData("ExtractArea", "3", new[] { "Models inside" })]
-        public void Cutting_models_from_the_viewer_extracts_what_each_sub_mode_asks(string subMode, string selected, string[] extracted) {
-            string project = Project(City(("inside", 5, 5), ("outside", 50, 50)), selected == "" ? "3" : selected);
+        [InlineData("ExtractClassify", new[] { "Models inside", "Models outside" })]
+        [InlineData("ExtractSelection", new[] { "Models inside" })]
+        [InlineData("ExtractArea", new[] { "Models inside" })]
+        public void Cutting_models_from_the_viewer_extracts_what_each_sub_mode_asks(string subMode, string[] extracted) {
+            string project = Project(City(("inside", 5, 5), ("outside", 50, 50)));
             using (var run = Run("MeshLayerToolForm", project, ("mode", "CutModels"), ("cutModelsMode", subMode))) {
-                if (subMode == "ExtractSelection")
-                    Type(run, "textMeshModel", Path.Combine(folder, "city.3dml"));
                 if (subMode == "ExtractArea")
-                    run.Do(() => ((DataGridView)Private.Get(run.Form, "dataGridLayers")).Rows[0].Cells[0].Value = true);
+                    ClickCell(run, 0, 0);
                 Type(run, "textOutputFolder", output);
 
                 Click(run, "Create");
@@ -235,6 +248,21 @@ namespace Suite.Tests {
             if (format == 2)
                 using (var package = ZipFile.OpenRead(file))
                     Assert.Contains("source/city.3dml", package.Entries.Select(entry => entry.FullName));
+        }
+
+        [Fact]
+        public void A_3d_tiles_input_is_converted_to_a_3dml() {
+            string tileset = Path.Combine(folder, "tileset.json");
+            File.WriteAllText(tileset, "{\"asset\":{\"version\":\"1.0\"}}");
+            using (var run = Run("MeshLayerConverter")) {
+                Type(run, "textMeshModel", tileset);
+                Type(run, "textOutputFolder", output);
+
+                Click(run, "Create");
+
+                FormRun.Until(() => run.Messages.Length > 0, "the conversion");
+                Assert.Equal(new[] { "The mesh layer was exported successfully." }, run.Messages);
+            }
         }
 
         [Fact]

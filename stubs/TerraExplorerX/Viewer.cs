@@ -213,12 +213,13 @@ namespace TerraExplorerX
 
         public ITerraExplorerObject71 GetObject(string ID) => project.GetObject(ID);
 
-        /// <summary>Groups, and feature layers (a feature layer is a group of its features).</summary>
+        /// <summary>Groups, and layers (a layer is a group of its features).</summary>
         public bool IsGroup(string ID) => project.Find(ID).Kind == ViewerItem.Group || IsLayer(ID);
 
-        public bool IsLayer(string ID) => project.Find(ID).Kind == ViewerItem.FeatureLayer;
+        /// <summary>Feature layers, and mesh layers whose objects are offered as features.</summary>
+        public bool IsLayer(string ID) => project.Find(ID) is var item && (item.Kind == ViewerItem.FeatureLayer || item.Kind == ViewerItem.MeshLayer && item.Features.Count > 0);
 
-        public IFeatureLayer71 GetLayer(string GroupID) => IsLayer(GroupID) ? (IFeatureLayer71)project.GetObject(GroupID) : null;
+        public IFeatureLayer71 GetLayer(string GroupID) => IsLayer(GroupID) ? new ViewerFeatureLayer(project, project.Find(GroupID)) : null;
 
         public void DeleteItem(string ID) => project.Delete(ID);
     }

@@ -11,6 +11,7 @@
 //                { "ID": "3", "Kind": "MeshLayer", "Name": "City", "Path": "city.3dml" },
 //                { "ID": "4", "Kind": "RasterLayer", "Name": "ortho.tif", "Path": "ortho.tif", "DataSourceWKT": "PROJCS[...]" } ],
 //     "HiddenItems": [ ] }
+// A mesh layer with "Features" (its objects' outlines) is also a feature layer over them.
 namespace TerraExplorerX
 {
     using System;
@@ -36,7 +37,7 @@ namespace TerraExplorerX
         public List<string> Features = new List<string>();
         public List<ViewerItem> Items = new List<ViewerItem>();
 
-        public bool ShouldSerializeFeatures() => Kind == FeatureLayer;
+        public bool ShouldSerializeFeatures() => Kind == FeatureLayer || Features.Count > 0;
 
         public bool ShouldSerializeGeometryType() => Kind == FeatureLayer;
 

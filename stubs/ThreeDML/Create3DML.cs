@@ -161,7 +161,20 @@ namespace ThreeDML
             return File.Exists(prj) ? new Projection(File.ReadAllText(prj).Trim()) : null;
         }
 
-        public Task ExecuteAsync() => Task.Run(() => Execute(token));
+        /// <summary>Once the creation has run (finished, failed or aborted), the job holds no sources: the next takes those given for it.</summary>
+        public Task ExecuteAsync() => Task.Run(() =>
+        {
+            try
+            {
+                Execute(token);
+            }
+            finally
+            {
+                ModelsLayersSources.Clear();
+                MeshLayerSources.Clear();
+                ClassificationLayerSources.Clear();
+            }
+        });
 
         void Execute(SynchronizationToken token)
         {

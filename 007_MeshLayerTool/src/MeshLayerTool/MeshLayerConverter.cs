@@ -745,15 +745,15 @@ namespace MeshLayerTool
             if (File.Exists(textMeshModel.Text))
             {
                 var ext = Path.GetExtension(textMeshModel.Text).ToLower();
-                // A .json input is shown as projection 4978 without changing srcProjection. Other
-                // inputs take their projection from the mesh itself.
+                // A .json input (3D Tiles) is in projection 4978. Other inputs take their
+                // projection from the mesh itself.
                 if (ext == ".json")
                 {
                     geometricComboBox.Enabled = textGeometricFactor.Enabled = true;
 
-                    Projection meshProjection = new Projection(4978);
+                    srcProjection = new Projection(4978);
 
-                    textSourceProjection.Text = meshProjection.GetDescription();
+                    textSourceProjection.Text = srcProjection.GetDescription();
                 }
                 else
                 {

@@ -81,7 +81,6 @@ namespace MeshLayerTool
             this.Use.HeaderText = "";
             this.Use.MinimumWidth = 20;
             this.Use.Name = "Use";
-            this.Use.ReadOnly = true;
             this.Use.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.Use.Width = 20;
             // 
@@ -114,7 +113,6 @@ namespace MeshLayerTool
             this.Buffer.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.ColumnHeader;
             this.Buffer.HeaderText = "Buffer";
             this.Buffer.Name = "Buffer";
-            this.Buffer.ReadOnly = true;
             this.Buffer.Width = 60;
             // 
             // progressBar
