@@ -157,8 +157,8 @@ namespace ThreeDML
         {
             if (File.Exists(meshPath) && string.Equals(System.IO.Path.GetExtension(meshPath), ".3dml", StringComparison.OrdinalIgnoreCase))
                 return new Projection(new Project3DMLRepository(DbDriver.SQLite(meshPath, readOnly: true)).GetProjects().First().ProjectionWKT);
-            string prj = System.IO.Path.ChangeExtension(meshPath, ".prj");
-            return File.Exists(prj) ? new Projection(File.ReadAllText(prj).Trim()) : null;
+            string wkt = FeatureLayerParser.ReadPrj(meshPath);
+            return wkt != null ? new Projection(wkt) : null;
         }
 
         /// <summary>Once the creation has run (finished, failed or aborted), the job holds no sources: the next takes those given for it.</summary>

@@ -34,6 +34,13 @@ namespace ThreeDML.FeatureLayer
             return new FileParser(path);
         }
 
+        /// <summary>The text of the .prj beside the file as it stands, unread; null when there is none.</summary>
+        internal static string ReadPrj(string path)
+        {
+            string prj = Path.ChangeExtension(path, ".prj");
+            return File.Exists(prj) ? File.ReadAllText(prj).Trim() : null;
+        }
+
         class FileParser : IFeatureLayerParser
         {
             const string Number = @"[-+]?(?:\d+\.?\d*|\.\d+)(?:[eE][-+]?\d+)?";
@@ -60,21 +67,14 @@ namespace ThreeDML.FeatureLayer
                     var values = coordinates.Where((value, index) => index % 3 == axis).ToList();
                     return (values.Min() + values.Max()) / 2 * unitScale;
                 }
-                return new FeatureLayerPivot { X = Centre(0), Y = Centre(1), Height = Centre(2), WKT = ReadPrj() };
+                return new FeatureLayerPivot { X = Centre(0), Y = Centre(1), Height = Centre(2), WKT = ReadPrj(path) ?? "" };
             }
 
             /// <summary>The .prj beside the file, else the unknown system.</summary>
             public Projection GetProjection()
             {
-                string wkt = ReadPrj();
-                return wkt.Length > 0 ? new Projection(wkt) : Projection.Unknown;
-            }
-
-            /// <summary>The text of the .prj beside the file as it stands, unread; empty when there is none.</summary>
-            string ReadPrj()
-            {
-                string prj = Path.ChangeExtension(path, ".prj");
-                return File.Exists(prj) ? File.ReadAllText(prj).Trim() : "";
+                string wkt = ReadPrj(path);
+                return wkt != null ? new Projection(wkt) : Projection.Unknown;
             }
 
             public void Dispose()
