@@ -23,6 +23,9 @@ namespace Suite.Tests {
 
         public void Dispose() => Directory.Delete(folder, true);
 
+        /// <summary>The conversion's end event, and then the wrapper free for the next (it frees itself after raising the event).</summary>
+        bool Ended() => ended.WaitOne(30000) && SpinWait.SpinUntil(() => !(bool)Private.Get(converter, "_isProcessingMPT"), 30000);
+
         string Image(string name, int size) {
             string path = Path.Combine(folder, name);
             var bytes = new byte[size];
@@ -39,9 +42,9 @@ namespace Suite.Tests {
             converter.OnProgress += percent => progress = percent;
 
             Assert.True(converter.CreateAnMPT(image, first, "gdal", MPUType.MpuType_Image));
-            Assert.True(ended.WaitOne(30000));
+            Assert.True(Ended());
             Assert.True(converter.CreateAnMPT(image, second, "gdal", MPUType.MpuType_Elevation, "GEOGCS[\"given\"]"));
-            Assert.True(ended.WaitOne(30000));
+            Assert.True(Ended());
 
             Assert.Equal(new[] { "finished one.mpt False", "finished two.mpt False" }, events);
             Assert.Equal(100, progress);
@@ -60,7 +63,7 @@ namespace Suite.Tests {
             converter.CreateAnMPT(image, Path.Combine(folder, "large.mpt"), "gdal", MPUType.MpuType_Image, "GEOGCS[\"given\"]");
             converter.Cancel();
 
-            Assert.True(ended.WaitOne(30000));
+            Assert.True(Ended());
             Assert.Equal(new[] { "finished large.mpt True" }, events);
         }
 
@@ -69,9 +72,9 @@ namespace Suite.Tests {
             string image = Image("ortho.tif", 1000), output = Path.Combine(folder, "out.mpt");
 
             converter.CreateAnMPT(Path.Combine(folder, "missing.tif"), output, "gdal", MPUType.MpuType_Image, "GEOGCS[\"given\"]");
-            Assert.True(ended.WaitOne(30000));
+            Assert.True(Ended());
             converter.CreateAnMPT(image, output, "", MPUType.MpuType_Image, "GEOGCS[\"given\"]");
-            Assert.True(ended.WaitOne(30000));
+            Assert.True(Ended());
 
             Assert.Equal(new[] { "error E_SOURCE_FILE_NOT_FOUND", "error E_PLUG_NAME_MISSING" }, events);
         }
