@@ -21,7 +21,7 @@ namespace _3DML.Api
 
         /// <summary>
         /// The sink's vtable must list OnError, OnFinished, OnProgress and OnWarning in that order,
-        /// starting at slot zero. A sink with a different layout calls the wrong functions.
+        /// starting at slot three, after the IUnknown methods. A sink with a different layout calls the wrong functions.
         /// </summary>
         public _3DMLCreatorEvents(IntPtr implementor)
         {
@@ -29,7 +29,7 @@ namespace _3DML.Api
 
             // The first pointer-sized word of a COM object is its vtable address.
             long address = Marshal.ReadIntPtr(implementor).ToInt64();
-            int i = 0;
+            int i = 3;
 
             // Each slot is one pointer wide, so with 8-byte pointers slot 3 sits at address + 24.
             IntPtr pOnError = Marshal.ReadIntPtr(new IntPtr(address + (IntPtr.Size * i)));

@@ -1,6 +1,7 @@
-/* Native event sinks for the tests: objects whose first word points at a table of functions, as
- * the libraries' raw-vtable event calls expect. Each sink counts the calls per slot and keeps the
- * last text it was given (a BSTR: UTF-16 with its byte length in the 4 bytes before it). */
+/* Native event sinks for the tests: COM objects whose first word points at a table of functions,
+ * the IUnknown methods first, as the libraries' raw-vtable event calls expect. Each sink counts
+ * the calls per event and keeps the last text it was given (a BSTR: UTF-16 with its byte length
+ * in the 4 bytes before it). */
 #include <stdint.h>
 #include <stdlib.h>
 
@@ -19,12 +20,18 @@ static void keep(Sink *sink, const uint16_t *bstr)
     sink->text[i] = 0;
 }
 
+/* IUnknown: no other interface, and the tests own each sink for the whole run. */
+static long query_interface(Sink *sink, const void *iid, void **object) { *object = 0; return 0x80004002L; }
+static unsigned long add_ref(Sink *sink) { return 1; }
+static unsigned long release(Sink *sink) { return 1; }
+
 /* The 3DML creator's and extractor's sink: OnError, OnFinished, OnProgress, OnWarning. */
 static void creator_error(Sink *sink, const uint16_t *text) { keep(sink, text); sink->calls[0]++; }
 static void creator_finished(Sink *sink) { sink->calls[1]++; }
 static void creator_progress(Sink *sink, double progress) { sink->number = progress; sink->calls[2]++; }
 static void creator_warning(Sink *sink, const uint16_t *text) { keep(sink, text); sink->calls[3]++; }
-static const void *creator_table[] = { (void *)creator_error, (void *)creator_finished, (void *)creator_progress, (void *)creator_warning };
+static const void *creator_table[] = { (void *)query_interface, (void *)add_ref, (void *)release,
+    (void *)creator_error, (void *)creator_finished, (void *)creator_progress, (void *)creator_warning };
 
 Sink *sink_for_creator(void)
 {
@@ -41,7 +48,8 @@ const char *sink_text(Sink *sink) { return sink->text; }
 static void upload_error(Sink *sink, int id, const uint16_t *text) { keep(sink, text); sink->calls[0]++; }
 static void upload_finished(Sink *sink, int id, const uint16_t *catalogId) { keep(sink, catalogId); sink->calls[1]++; }
 static void upload_progress(Sink *sink, int id, double percent) { sink->number = percent; sink->calls[2]++; }
-static const void *upload_table[] = { (void *)upload_error, (void *)upload_finished, (void *)upload_progress };
+static const void *upload_table[] = { (void *)query_interface, (void *)add_ref, (void *)release,
+    (void *)upload_error, (void *)upload_finished, (void *)upload_progress };
 
 Sink *sink_for_upload(void)
 {
