@@ -109,52 +109,67 @@ namespace _3DML.Api
             }
 
             this.SynchronizationToken = new SynchronizationToken();
-            DbDriver sourceDriver = null;
-            // Any source starting with "http" is opened as a web source; everything else as a
-            // local SQLite file.
-            if (this.Source3DML.StartsWith("http"))
+            Timer progressTimer = null;
+            try
             {
-                sourceDriver = DbDriver.SFS(this.Source3DML, readOnly:true);
-            }
-            else
-            {
-                sourceDriver = DbDriver.SQLite(this.Source3DML, readOnly:true);
-            }
-
-            DbDriver targetDriver = DbDriver.SQLite(this.Target3DML, readOnly:false);
-
-            // invoke progress event
-            Timer progressTimer = new Timer(100) { Enabled = true, AutoReset = false };
-            // With AutoReset false, the next tick is only armed after this handler returns, so
-            // slow callbacks never overlap.
-            progressTimer.Elapsed += (object s, ElapsedEventArgs e) =>
+                DbDriver sourceDriver = null;
+                // Any source starting with "http" is opened as a web source; everything else as a
+                // local SQLite file.
+                if (this.Source3DML.StartsWith("http"))
                 {
-                    this.InvokeOnProgress(this.GetProgress());
+                    sourceDriver = DbDriver.SFS(this.Source3DML, readOnly:true);
+                }
+                else
+                {
+                    sourceDriver = DbDriver.SQLite(this.Source3DML, readOnly:true);
+                }
 
-                    // for performance reasons AutoReset is set to false and the timer is restarted here.
-                    progressTimer.Start();
-                };
+                DbDriver targetDriver = DbDriver.SQLite(this.Target3DML, readOnly:false);
 
-            progressTimer.Start();
+                // invoke progress event
+                progressTimer = new Timer(100) { Enabled = true, AutoReset = false };
+                // With AutoReset false, the next tick is only armed after this handler returns, so
+                // slow callbacks never overlap.
+                progressTimer.Elapsed += (object s, ElapsedEventArgs e) =>
+                    {
+                        this.InvokeOnProgress(this.GetProgress());
 
-            Extract3DML job = new Extract3DML(sourceDriver, targetDriver, this.ExtractionArea, synchronizationToken: this.SynchronizationToken);
-            // The continuation runs whether the job succeeds or fails. OnFinished therefore always
-            // follows, even after OnError.
-            job.ExecuteAsync().ContinueWith(t =>
+                        // for performance reasons AutoReset is set to false and the timer is restarted here.
+                        progressTimer.Start();
+                    };
+
+                progressTimer.Start();
+
+                Extract3DML job = new Extract3DML(sourceDriver, targetDriver, this.ExtractionArea, synchronizationToken: this.SynchronizationToken);
+                // The continuation runs whether the job succeeds or fails. OnFinished therefore always
+                // follows, even after OnError.
+                job.ExecuteAsync().ContinueWith(t =>
+                    {
+                        progressTimer.Stop();
+                        progressTimer.Dispose();
+                        // Clearing the token before the handlers run allows BeginExtraction to be called again.
+                        this.SynchronizationToken = null;
+
+                        if (t.IsFaulted)
+                        {
+                            // Only the first inner exception's message reaches the caller.
+                            this.InvokeOnError(((AggregateException)t.Exception).Flatten().InnerException.Message);
+                        }
+
+                        this.InvokeOnFinished();
+                    });
+            }
+            catch
+            {
+                if (progressTimer != null)
                 {
                     progressTimer.Stop();
                     progressTimer.Dispose();
+                }
 
-                    if (t.IsFaulted)
-                    {
-                        // Only the first inner exception's message reaches the caller.
-                        this.InvokeOnError(((AggregateException)t.Exception).Flatten().InnerException.Message);
-                    }
-
-                    this.InvokeOnFinished();
-                    // Clearing the token last allows BeginExtraction to be called again.
-                    this.SynchronizationToken = null;
-                });
+                this.SynchronizationToken = null;
+                throw;
+            }
         }
 
         #endregion
