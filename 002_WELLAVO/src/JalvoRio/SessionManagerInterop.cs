@@ -148,6 +148,7 @@ namespace JalvoRio
             IntPtr valuePtr = Marshal.StringToHGlobalUni(propertyvalue);
             SessionManagerInterop_SetPropertyValue setPropertyValue = (SessionManagerInterop_SetPropertyValue)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(SessionManagerInterop_SetPropertyValue));
             setPropertyValue(sessionmanagercommandsObj, namePtr, valuePtr);
+            GC.KeepAlive(this);
             Marshal.FreeHGlobal(namePtr);
             Marshal.FreeHGlobal(valuePtr);
         }
@@ -158,6 +159,7 @@ namespace JalvoRio
             IntPtr namePtr = Marshal.StringToHGlobalUni(propertyName);
             SessionManagerInterop_ClearPropertyValue clearPropertyValue = (SessionManagerInterop_ClearPropertyValue)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(SessionManagerInterop_ClearPropertyValue));
             clearPropertyValue(sessionmanagercommandsObj, namePtr);
+            GC.KeepAlive(this);
             Marshal.FreeHGlobal(namePtr);
         }
 
@@ -178,6 +180,7 @@ namespace JalvoRio
             // finds its handler.
             hashEvents.Add(propertyName, handler);
             attachPropertyEvent(sessionmanagercommandsObj, namePtr, localPropertyHandler);
+            GC.KeepAlive(this);
             Marshal.FreeHGlobal(namePtr);
         }
 
@@ -195,6 +198,7 @@ namespace JalvoRio
                 IntPtr namePtr = Marshal.StringToHGlobalUni(propertyName);
                 SessionManagerInterop_DetachPropertyEvent detachPropertyEvent = (SessionManagerInterop_DetachPropertyEvent)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(SessionManagerInterop_DetachPropertyEvent));
                 detachPropertyEvent(sessionmanagercommandsObj, namePtr, localPropertyHandler);
+                GC.KeepAlive(this);
                 Marshal.FreeHGlobal(namePtr);
             }
         }
@@ -247,7 +251,10 @@ namespace JalvoRio
         {
             if (!disposed)
             {
-                ReleaseInterface();
+                if (sessionmanagercommandsDLL != IntPtr.Zero && sessionmanagercommandsObj != IntPtr.Zero)
+                {
+                    ReleaseInterface();
+                }
                 FreeLibrary(sessionmanagercommandsDLL);
                 disposed = true;
             }
