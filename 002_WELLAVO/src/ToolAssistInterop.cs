@@ -422,6 +422,7 @@ public class ToolAssistInterop
         // freed only after the native call returns.
         string idStr = Marshal.PtrToStringUni(tmpStr);
         ReleaseBuffer(toolAssistDLL, tmpStr);
+        GC.KeepAlive(this);
 
         Marshal.FreeHGlobal(imageNamePtr);
         Marshal.FreeHGlobal(treeItemNamePtr);
@@ -434,9 +435,12 @@ public class ToolAssistInterop
     {
         // Releases the interface before unloading, since the release routine is in the same
         // library.
-        IntPtr funcaddr = GetProcAddress(toolAssistDLL, "ToolAssist_ReleaseInterface");
-        TA_ReleaseInterface fReleaseInterface = (TA_ReleaseInterface)Marshal.GetDelegateForFunctionPointer(funcaddr, typeof(TA_ReleaseInterface));
-        fReleaseInterface(toolAssistObj);
+        if (toolAssistDLL != IntPtr.Zero && toolAssistObj != IntPtr.Zero)
+        {
+            IntPtr funcaddr = GetProcAddress(toolAssistDLL, "ToolAssist_ReleaseInterface");
+            TA_ReleaseInterface fReleaseInterface = (TA_ReleaseInterface)Marshal.GetDelegateForFunctionPointer(funcaddr, typeof(TA_ReleaseInterface));
+            fReleaseInterface(toolAssistObj);
+        }
 
         FreeLibrary(toolAssistDLL);
     }
@@ -454,6 +458,7 @@ public class ToolAssistInterop
 
         TA_SetToolName fTA_SetToolName = (TA_SetToolName)Marshal.GetDelegateForFunctionPointer(funcaddr, typeof(TA_SetToolName));
         fTA_SetToolName(toolAssistObj, toolNamePtr);
+        GC.KeepAlive(this);
 
         Marshal.FreeHGlobal(toolNamePtr);
     }
@@ -482,6 +487,7 @@ public class ToolAssistInterop
 
         string configedVal = Marshal.PtrToStringUni(tmpStr);
         ReleaseBuffer(toolAssistDLL, tmpStr);
+        GC.KeepAlive(this);
 
         Marshal.FreeHGlobal(keyPtr);
 
@@ -497,6 +503,7 @@ public class ToolAssistInterop
 
         TA_SetConfiguredValue fTA_SetConfiguredValue = (TA_SetConfiguredValue)Marshal.GetDelegateForFunctionPointer(funcaddr, typeof(TA_SetConfiguredValue));
         fTA_SetConfiguredValue(toolAssistObj, keyPtr, valPtr);
+        GC.KeepAlive(this);
 
         Marshal.FreeHGlobal(keyPtr);
         Marshal.FreeHGlobal(valPtr);
@@ -507,6 +514,7 @@ public class ToolAssistInterop
         IntPtr funcaddr = GetProcAddress(toolAssistDLL, "ToolAssist_SaveConfiguration");
         TA_SaveConfiguration fTA_SaveConfiguration = (TA_SaveConfiguration)Marshal.GetDelegateForFunctionPointer(funcaddr, typeof(TA_SaveConfiguration));
         fTA_SaveConfiguration(toolAssistObj);
+        GC.KeepAlive(this);
     }
 #endregion
 
@@ -590,6 +598,7 @@ public class ToolAssistInterop
 
         ToolAssist_LogMessage fLogMessage = (ToolAssist_LogMessage)System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(funcaddr, typeof(ToolAssist_LogMessage));
         fLogMessage(toolAssistObj, messagePtr, (int)errorLevel);
+        GC.KeepAlive(this);
 
         Marshal.FreeHGlobal(messagePtr);
     }
