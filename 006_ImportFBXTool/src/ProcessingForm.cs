@@ -20,6 +20,7 @@ namespace ImportFBXTool
         private String labelFormat;
         private _3DMLCreator currentCreator;
         private bool abortRequested;
+        private bool conversionClosing;
 
         private int errorCount;
         private String tempLocalFile;
@@ -92,6 +93,7 @@ namespace ImportFBXTool
         internal bool Convert(List<FBXModel> models)
         {
             abortRequested = false;
+            conversionClosing = false;
             _models = models;
             // Starts at -1 so the first ConvertNextModel moves to index 0 without recording a
             // result.
@@ -165,6 +167,7 @@ namespace ImportFBXTool
                 {
                     System.IO.File.Delete(_models[nextModelIndex].OutputPath);
                 }
+                conversionClosing = true;
                 Close();
                 return;
             }
@@ -180,6 +183,7 @@ namespace ImportFBXTool
 
             if (nextModelIndex >= _models.Count)
             {
+                conversionClosing = true;
                 Close();
                 return;
             }
@@ -251,12 +255,14 @@ namespace ImportFBXTool
 
         void creator_OnFinished()
         {
+            var copied = false;
             try
             {
-                // A failed copy is only logged. It does not count as an error for the model.
+                // A failed copy is logged and counts as an error for the model.
                 if (!string.IsNullOrEmpty(tempLocalFile) && tempLocalFile != _models[nextModelIndex].OutputPath)
                 {
                     System.IO.File.Copy(tempLocalFile, _models[nextModelIndex].OutputPath);
+                    copied = true;
                     System.IO.File.Delete(tempLocalFile);
                     tempLocalFile = "";
                 }
@@ -264,6 +270,11 @@ namespace ImportFBXTool
             catch(Exception ex)
             {
                 logger.Error(ex.Message);
+                if (!copied)
+                {
+                    errorCount++;
+                    try { System.IO.File.Delete(tempLocalFile); } catch (Exception delEx) { logger.Error(delEx.Message); }
+                }
             }
             // Events may arrive off the UI thread, so the next step is marshalled onto the form's
             // thread.
@@ -297,6 +308,18 @@ namespace ImportFBXTool
             // The flag takes effect in ConvertNextModel, which runs after the current creator
             // reports that it has finished.
             abortRequested = true;
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // The window close button acts like Cancel; the form closes once the current
+            // creator has finished.
+            if (_models != null && !conversionClosing && e.CloseReason == CloseReason.UserClosing)
+            {
+                btnCancel_Click(this, EventArgs.Empty);
+                e.Cancel = true;
+            }
+            base.OnFormClosing(e);
         }
 
         protected override void Dispose(bool disposing)
