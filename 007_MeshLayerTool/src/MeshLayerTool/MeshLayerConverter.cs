@@ -303,17 +303,20 @@ namespace MeshLayerTool
 					// The validation pass wrote mesh.validate.json. Its Resolution.FactorAverage
 					// becomes the -rf value for the real conversion, which starts here without
 					// re-validating input or asking again about overwriting.
-					using (StreamReader r = new StreamReader(GetValidateFileName()))
+					Invoke(new Action(() =>
 					{
-						string json = r.ReadToEnd();
-						dynamic items = JsonConvert.DeserializeObject(json);
-						m_dFactorAverage = (double)items.Resolution.FactorAverage;
-						textBoxFactor.Text = m_dFactorAverage.ToString();
-					}
+						using (StreamReader r = new StreamReader(GetValidateFileName()))
+						{
+							string json = r.ReadToEnd();
+							dynamic items = JsonConvert.DeserializeObject(json);
+							m_dFactorAverage = (double)items.Resolution.FactorAverage;
+							textBoxFactor.Text = m_dFactorAverage.ToString();
+						}
 
-					m_bValidateLevels = false;
-					m_bPostValidateLevels = true;
-					ExecuteExportToMesh(false);
+						m_bValidateLevels = false;
+						m_bPostValidateLevels = true;
+						ExecuteExportToMesh(false);
+					}));
 				}
 				else
 				{
@@ -444,17 +447,20 @@ namespace MeshLayerTool
 				}
 			}
 
-			wktOutFilePath = Path.Combine(Path.GetTempPath(), destProjection.WKT.GetHashCode().ToString());
+			if (destProjection != null)
+			{
+				wktOutFilePath = Path.Combine(Path.GetTempPath(), destProjection.WKT.GetHashCode().ToString());
 
-			try
-			{
-				using (StreamWriter outputFile = new StreamWriter(wktOutFilePath))
+				try
 				{
-					outputFile.WriteLine(destProjection.WKT);
+					using (StreamWriter outputFile = new StreamWriter(wktOutFilePath))
+					{
+						outputFile.WriteLine(destProjection.WKT);
+					}
 				}
-			}
-			catch (Exception)
-			{
+				catch (Exception)
+				{
+				}
 			}
 
 			if (checkClipPolygons.Checked)
@@ -469,7 +475,7 @@ namespace MeshLayerTool
 
 			// 3D Tiles output gets no -wktout, so the destination WKT file is written but not
 			// passed.
-			if (cbxOutputFormat.Text != _3DTILES_FORMAT)
+			if (cbxOutputFormat.Text != _3DTILES_FORMAT && !string.IsNullOrEmpty(wktOutFilePath))
 				args += " -wktout \"" + wktOutFilePath + "\"";
 
 			 
@@ -689,13 +695,13 @@ namespace MeshLayerTool
 		}
 
 		/// <summary>
-		/// Throws for strings that aren't absolute paths or URIs. Non-file URIs skip the existence
-		/// check in ValidateInput.
+		/// Strings that aren't absolute URIs, such as relative paths, count as local paths.
+		/// Non-file URIs skip the existence check in ValidateInput.
 		/// </summary>
 		private static bool IsLocalPath(string p)
 		{
-			var uri = new Uri(p);
-			return uri.IsFile;
+			Uri uri;
+			return !Uri.TryCreate(p, UriKind.Absolute, out uri) || uri.IsFile;
 		}
 
 		private bool ValidateInput()
@@ -853,7 +859,11 @@ namespace MeshLayerTool
                         return;
                     }
 
-                    m_dFactorAverage = double.Parse(textBoxFactor.Text);
+                    if (!double.TryParse(textBoxFactor.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out m_dFactorAverage))
+                    {
+                        MessageBox.Show(Properties.Resources.CustomFactorIsEmpty, Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        return;
+                    }
                 }
                 else
                     m_bValidateLevels = true;
