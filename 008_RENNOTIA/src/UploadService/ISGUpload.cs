@@ -114,11 +114,11 @@ namespace RENNOTIA.UploadService
         List<FileData> ImportLayer(String relativePath, String layerName, String description, String tags, String read, String write, String fileType, long blockWidth, String dataFolderId);
 
         /// <summary>
-        /// The method is written "Options" here, unlike the "OPTIONS" used above. If these
-        /// preflights are changed, check that both spellings still match the incoming request.
+        /// The method is written "OPTIONS" here, as in the preflights above. If these
+        /// preflights are changed, check that the spelling still matches the incoming request.
         /// </summary>
         [OperationContract(Name = "ImportLayerOptions")]
-        [WebInvoke(Method = "Options",
+        [WebInvoke(Method = "OPTIONS",
         UriTemplate = "ImportLayer?relativePath={relativePath}&layerName={layerName}&description={description}&tags={tags}&read={read}&write={write}&fileType={fileType}&blockWidth={blockWidth}&dataFolderId={dataFolderId}",
         ResponseFormat = WebMessageFormat.Json)]
         List<FileData> ImportLayerOptions(String relativePath, String layerName, String description, String tags, String read, String write, String fileType, long blockWidth, String dataFolderId);
@@ -130,7 +130,7 @@ namespace RENNOTIA.UploadService
         UserPermissionsForLayer GetUserPermissionsForLayer(String layerId);
         
         [OperationContract(Name = "GetUserPermissionsForLayerOptions")]
-        [WebInvoke(Method = "Options",
+        [WebInvoke(Method = "OPTIONS",
         UriTemplate = "GetUserPermissionsForLayer?layerId={layerId}",
         ResponseFormat = WebMessageFormat.Json)]
         UserPermissionsForLayer GetUserPermissionsForLayerOptions(String layerId);
@@ -147,7 +147,7 @@ namespace RENNOTIA.UploadService
 
 
         [OperationContract(Name = "GetStorageStatusOptions")]
-        [WebInvoke(Method = "Options",
+        [WebInvoke(Method = "OPTIONS",
         UriTemplate = "GetStorageStatus",
         ResponseFormat = WebMessageFormat.Json)]
         StorageStatus GetStorageStatusOptions();
