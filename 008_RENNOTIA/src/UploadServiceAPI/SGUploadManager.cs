@@ -580,17 +580,19 @@ namespace RENNOTIA.UploadServiceAPI
         long allAlreadyUploaded = 0;
         foreach (FileInfo uploadFile in uploadFiles)
         {
-          for (long fileRangeStart = this.GetSliceStart(root, uploadFile.Name); fileRangeStart <= mainFileInfo.Length; fileRangeStart += (long) BYTES_PER_SLICE)
+          for (long fileRangeStart = this.GetSliceStart(root, uploadFile.Name); fileRangeStart <= uploadFile.Length; fileRangeStart += (long) BYTES_PER_SLICE)
           {
             if (!this.m_IsConnected)
               return;
             if (this.Pause && this.m_IsConnected)
               Thread.Sleep(100);
-            metadata = this.UploadSlice(upinfo.UniqueId, uploadIden, uploadFile.FullName, uploadFile.Name, (object) uploadFile == (object) mainFileInfo, upinfo.IsZip, fileRangeStart, uploadFile.Length, uploadFile.FullName == mainFileInfo.FullName ? fileHash : "", uploadFile.LastWriteTime, uploadFile.FullName == mainFileInfo.FullName ? upinfo.LayerName : (string) null, sourceHash, allAlreadyUploaded, totalToUpload);
+            metadata = this.UploadSlice(upinfo.UniqueId, uploadIden, uploadFile.FullName, uploadFile.Name, true, upinfo.IsZip, fileRangeStart, uploadFile.Length, uploadFile.FullName == mainFileInfo.FullName ? fileHash : "", uploadFile.LastWriteTime, uploadFile.FullName == mainFileInfo.FullName ? upinfo.LayerName : (string) null, sourceHash, allAlreadyUploaded, totalToUpload);
+            if (this.m_IsConnected && metadata.Count == 0 && (object) uploadFile != (object) mainFileInfo)
+              return;
             // The server answers each slice with its stored size. If that is not the expected end
             // of the slice, or the answer is empty after an error, the loop stops sending further
             // slices of this file.
-            if (this.m_IsConnected && (metadata.Count == 0 || metadata[0].CurrentSize != fileRangeStart + Math.Min(Math.Min(mainFileInfo.Length, mainFileInfo.Length - fileRangeStart), (long) BYTES_PER_SLICE)))
+            if (this.m_IsConnected && (metadata.Count == 0 || metadata[0].CurrentSize != fileRangeStart + Math.Min(Math.Min(uploadFile.Length, uploadFile.Length - fileRangeStart), (long) BYTES_PER_SLICE)))
               break;
           }
           allAlreadyUploaded += uploadFile.Length;
