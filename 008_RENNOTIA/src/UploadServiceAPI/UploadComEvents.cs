@@ -30,10 +30,10 @@ namespace RENNOTIA.UploadServiceAPI
            this.@this = implementor;
            // The first pointer-sized field of a COM object points to its vtable.
            var vtbl = Marshal.ReadIntPtr(implementor).ToInt64();
-           // Slot 0 is taken to be OnError, with OnFinish and OnProgress following in that order.
-           // The native interface must declare exactly this layout, with no IUnknown methods
-           // before it.
-           int startInx = 0;
+           // Slots 0-2 hold the IUnknown methods; slot 3 is taken to be OnError, with OnFinish
+           // and OnProgress following in that order. The native interface must declare exactly
+           // this layout directly after IUnknown.
+           int startInx = 3;
            IntPtr OnErrorPtr = Marshal.ReadIntPtr(new
               IntPtr(vtbl + IntPtr.Size * (startInx + 0)));
            OnErrorImpl = (OnErrorDelegate)Marshal.GetDelegateForFunctionPointer(OnErrorPtr,typeof(OnErrorDelegate));
