@@ -24,6 +24,11 @@ namespace TEZCreator
 
         private void OKbutton_Click(object sender, EventArgs e)
         {
+            if (certListBox.SelectedItem == null)
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
             picks.Add(((CertWrapper)certListBox.SelectedItem).cert);
             // When shown with ShowDialog, setting DialogResult closes the form.
             DialogResult = DialogResult.OK;
@@ -85,6 +90,8 @@ namespace TEZCreator
 
         private void ViewLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (certListBox.SelectedItem == null)
+                return;
             X509Certificate2UI.DisplayCertificate(((CertWrapper)certListBox.SelectedItem).cert);
         }
     }
