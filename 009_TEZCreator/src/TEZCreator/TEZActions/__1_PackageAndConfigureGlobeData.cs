@@ -119,7 +119,7 @@ namespace TEZCreator.TEZActions
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             Console.WriteLine(e.ToString());
-            if (e.ColumnIndex == 3)
+            if (e.ColumnIndex == 3 && e.RowIndex >= 0)
             {
                 List<string> sFilename = _frmMain.addItemsHandlerHelper(Environment.GetFolderPath(Environment.SpecialFolder.Personal),
                     "Fly Files|*.fly|TerraExplorer Kits|Default.fly", false, dataGridView1[e.ColumnIndex, e.RowIndex].Value.ToString());
@@ -132,6 +132,7 @@ namespace TEZCreator.TEZActions
                         return;
 
                     mainDataTable.BeginLoadData();
+                    DataRow editRow = ((DataRowView)dataGridView1.Rows[e.RowIndex].DataBoundItem).Row;
                     bool itemExists = false;
                     for (int j = 0; j < dataGridView1.Rows.Count; j++)
                         if (j != e.RowIndex && dataGridView1[3, j].Value != null && dataGridView1[3, j].Value.ToString().ToLower().Equals(item.ToLower())) { itemExists = true; break; }
@@ -143,7 +144,7 @@ namespace TEZCreator.TEZActions
                             MessageBox.Show("The selected file, \"" + item + "\", already exists in the list.", "Duplicate Entry", MessageBoxButtons.OK);
                             // Choosing a file that another row already holds removes the row being
                             // edited.
-                            mainDataTable.Rows.RemoveAt(e.RowIndex);
+                            mainDataTable.Rows.Remove(editRow);
                         }
                         else
                         {
@@ -151,8 +152,8 @@ namespace TEZCreator.TEZActions
                             if (Directory.Exists(Path.Combine(Path.GetDirectoryName(item), "data")))
                                 if (MessageBox.Show("\"" + item + "\" looks like it is part of a kit.  Please select 'yes' to confirm this is a kit, and to package the full folder contents.", "Kit Found?", MessageBoxButtons.YesNo) == DialogResult.Yes)
                                     incFol = true;
-                            mainDataTable.Rows[e.RowIndex][5] = incFol;                                                     
-                            mainDataTable.Rows[e.RowIndex][3] = item;
+                            editRow[5] = incFol;
+                            editRow[3] = item;
                         }
                     }
                     catch { }
@@ -295,15 +296,15 @@ namespace TEZCreator.TEZActions
             }
             mainDataTable.BeginLoadData();
             try {
-                for (int i = 0; i < dataGridView1.Rows.Count; i++){
-                    string description = (string)dataGridView1.Rows[i].Cells["Description"].Value;
+                for (int i = 0; i < mainDataTable.Rows.Count; i++){
+                    string description = (string)mainDataTable.Rows[i]["Description"];
                     // These casts rely on every row carrying a bool and a string, as the rows
                     // added in this control do. Any exception stops packaging of all remaining
                     // rows.
-                    bool includeFolder =(bool) dataGridView1.Rows[i].Cells["Include folder?"].Value;
-                    string filePath = dataGridView1.Rows[i].Cells["FLY Path"].Value.ToString();
+                    bool includeFolder =(bool) mainDataTable.Rows[i]["Include folder?"];
+                    string filePath = mainDataTable.Rows[i]["FLY Path"].ToString();
                     FileInfo fi = new FileInfo(filePath);
-                    if (dataGridView1.Rows[i].Cells["Toggle Layer"].Value != null && (bool)dataGridView1.Rows[i].Cells["Toggle Layer"].Value){
+                    if (mainDataTable.Rows[i]["Toggle Layer"] != null && (bool)mainDataTable.Rows[i]["Toggle Layer"]){
 
                         // A GUID folder per row keeps flys with the same base name from different
                         // source folders apart.
@@ -315,6 +316,7 @@ namespace TEZCreator.TEZActions
                         if(description == ""){
                             description =Path.GetFileNameWithoutExtension(fi.FullName);
                         }
+                        description = System.Security.SecurityElement.Escape(description);
                         // The id gets cntTogFlys so each toggle tool is unique, for example
                         // TogFly0, TogFly1. Path is relative to dirPath and names the HTML page
                         // written at 506.
@@ -379,8 +381,8 @@ namespace TEZCreator.TEZActions
                     }
                     
                     // Packaging flies for Start Page, and AutoStart Fly
-                    if ((dataGridView1.Rows[i].Cells[0].Value != null && (bool)dataGridView1.Rows[i].Cells[0].Value) ||
-                            (dataGridView1.Rows[i].Cells[2].Value != null && (bool)dataGridView1.Rows[i].Cells[2].Value)){
+                    if ((mainDataTable.Rows[i][0] != null && (bool)mainDataTable.Rows[i][0]) ||
+                            (mainDataTable.Rows[i][2] != null && (bool)mainDataTable.Rows[i][2])){
 
                         // A fresh GUID folder means the File.Copy below never finds an existing
                         // target.
