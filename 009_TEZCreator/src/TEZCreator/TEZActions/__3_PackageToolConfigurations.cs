@@ -173,7 +173,7 @@ namespace TEZCreator.TEZActions
                         // add files from the top folder only
                         try
                         {
-                            Regex reg = new Regex(filterRegex, RegexOptions.IgnoreCase);
+                            Regex reg = new Regex(filterRegex ?? string.Empty, RegexOptions.IgnoreCase);
 
                             // The pattern is matched case-insensitively against the full path, not
                             // just the file name. Anchors such as ^ therefore see the drive
@@ -300,7 +300,8 @@ namespace TEZCreator.TEZActions
                         if (!string.IsNullOrEmpty(source))
                         {
                             // create the directory hierarchy relative to the tool folder
-                            string dest = Path.Combine(dirPath, new FileInfo(source).Directory.FullName.Substring(baseToolFolder.Length + 1));
+                            string sourceDir = new FileInfo(source).Directory.FullName;
+                            string dest = Path.Combine(dirPath, sourceDir.Substring(Math.Min(baseToolFolder.Length + 1, sourceDir.Length)));
 
                             // The source's folder is recreated relative to its base tool folder.
                             // For example, C:\Tools\Cfg\a.xml with base C:\Tools copies to
