@@ -69,6 +69,8 @@ namespace TEZCreator.TEZActions
                     // existing .zip with that name is deleted first.
                     if (File.Exists(fileRename)) File.Delete(fileRename);
                     File.Move(tez, fileRename);
+                    try
+                    {
                     using (ZipFile zipfile = ZipFile.Read(fileRename))
                     {
                         // The answer given for the latest top-level folder also governs its deeper
@@ -129,7 +131,11 @@ namespace TEZCreator.TEZActions
                                
                         }
                     }
-                    File.Move(fileRename, tez);
+                    }
+                    finally
+                    {
+                        File.Move(fileRename, tez);
+                    }
                 }
             }
             catch (Exception ex)
