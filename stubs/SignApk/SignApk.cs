@@ -38,9 +38,9 @@ namespace SignApk
             var sections = new StringBuilder();
             foreach (var entry in entries)
             {
-                string section = $"Name: {entry.Key}\r\nSHA1-Digest: {Digest(entry.Value)}\r\n\r\n";
+                string section = $"{Wrapped("Name: " + entry.Key)}SHA1-Digest: {Digest(entry.Value)}\r\n\r\n";
                 manifest.Append(section);
-                sections.Append($"Name: {entry.Key}\r\nSHA1-Digest: {Digest(Encoding.UTF8.GetBytes(section))}\r\n\r\n");
+                sections.Append($"{Wrapped("Name: " + entry.Key)}SHA1-Digest: {Digest(Encoding.UTF8.GetBytes(section))}\r\n\r\n");
             }
             byte[] manifestBytes = Encoding.UTF8.GetBytes(manifest.ToString());
             byte[] signatureFile = Encoding.UTF8.GetBytes($"Signature-Version: 1.0\r\nSHA1-Digest-Manifest: {Digest(manifestBytes)}\r\nCreated-By: 1.0 (SignApk)\r\n\r\n{sections}");
@@ -77,6 +77,15 @@ namespace SignApk
             writer.Write((ushort)0xFFFF);
             writer.Write((ushort)commentLength);
             writer.Flush();
+        }
+
+        /// <summary>A manifest line as a JAR holds it: 72 bytes at most (for an ASCII name), each continuation led by a space.</summary>
+        static string Wrapped(string line)
+        {
+            var wrapped = new StringBuilder();
+            for (int start = 0, length = 72; start < line.Length; start += length, length = 71)
+                wrapped.Append(start == 0 ? "" : " ").Append(line.Substring(start, Math.Min(length, line.Length - start))).Append("\r\n");
+            return wrapped.ToString();
         }
 
         static string Digest(byte[] content)

@@ -153,7 +153,7 @@ namespace TEZCreator
         {
             using (FileStream input = File.Open(inputFile, FileMode.Open))
             {
-                using (FileStream outFile = File.Open(outputFile, FileMode.OpenOrCreate))
+                using (FileStream outFile = File.Open(outputFile, FileMode.Create))
                 {
                     SignApk.SignApk.SignPackage(input, cert, outFile, true);
                 }
@@ -385,6 +385,22 @@ namespace TEZCreator
             }
         }
 
+        private static void WriteWrappedLine(Stream output, string line)
+        {
+            byte[] bytes = new UTF8Encoding().GetBytes(line);
+            int pos = 0;
+            int max = 72;
+            while (bytes.Length - pos > max)
+            {
+                output.Write(bytes, pos, max);
+                output.Write(new byte[] { 13, 10, 32 }, 0, 3);
+                pos += max;
+                max = 71;
+            }
+            output.Write(bytes, pos, bytes.Length - pos);
+            output.Write(new byte[] { 13, 10 }, 0, 2);
+        }
+
         private static string ValidateCertSF(Dictionary<string, string> certSF, Dictionary<string, string> manifestMF, string manifestHash, NotifyProgress fnProgress)
         {
             if (certSF["SHA1-Digest-Manifest"] != manifestHash)
@@ -407,7 +423,7 @@ namespace TEZCreator
                     currentProg = 100;
                 }
 
-                sw.Write("Name: " + entry.Key + "\r\n");
+                WriteWrappedLine(dos, "Name: " + entry.Key);
                 sw.Write("SHA1-Digest: " + entry.Value + "\r\n");
                 sw.Write("\r\n");
                 sw.Flush();
