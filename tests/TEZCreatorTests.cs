@@ -192,7 +192,7 @@ namespace Suite.Tests {
             string fly = Write("Globe/City.fly", "<fly />");
             Write("Globe/textures/roof.png", "roof");
             string flyJson = "{\"flyLayers\":[{\"path\":\"" + fly + "\",\"includeFolder\":true,\"toggleLayer\":true,\"autoStart\":true}]}";
-            RunCommandLine("--outputTEZ", output, "--addFly", flyJson, "--signfile", Pfx("signer.pfx"), "--signpass", "wrong");
+            RunCommandLine("--outputTEZ", output, "--addFly", flyJson);
 
             var entries = Entries(output);
             string toggle = entries.Keys.Single(name => name.EndsWith("/City.html")).Split('/')[0];
@@ -205,7 +205,9 @@ namespace Suite.Tests {
             string packagedFly = entries.Keys.Single(name => name.StartsWith("PackagedFlys/fly_") && name.EndsWith("/City.fly"));
             Assert.Equal("roof", entries[packagedFly.Replace("City.fly", "textures/roof.png")]);
             Assert.Equal("<Skyline><TerraExplorer><StartPage><AutoStart>" + packagedFly.Substring("PackagedFlys/".Length).Replace('/', '\\') + "</AutoStart></StartPage></TerraExplorer></Skyline>", entries["StartPage/Config.xml"]);
-            Assert.False(entries.ContainsKey("META-INF/CERT.RSA"), "a wrong password leaves the package unsigned");
+            string refused = Path.Combine(folder, "refused.tez");
+            RunCommandLine("--outputTEZ", refused, "--addFly", flyJson, "--signfile", Pfx("signer.pfx"), "--signpass", "wrong");
+            Assert.False(File.Exists(refused), "a wrong password writes no unsigned package");
         }
 
         [Fact]

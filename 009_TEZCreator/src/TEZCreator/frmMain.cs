@@ -533,15 +533,17 @@ namespace TEZCreator
                 try
                 {
                     X509Certificate2 cert = new X509Certificate2(signFileOption.GetValue(), sCertPass);
-                    // A certificate that fails to load or has no private key is ignored.
-                    // Helper.CertForSigning then keeps whatever value it already had.
+                    // A certificate that has no private key is ignored. Helper.CertForSigning
+                    // then keeps whatever value it already had. One that fails to load stops here.
                     if (cert.PrivateKey != null)
                     {
                         Helper.CertForSigning = cert;
                     }
                 }
-                catch (Exception)
-                {}
+                catch (Exception ex)
+                {
+                    throw new Exception("Error loading signing certificate.", ex);
+                }
             }
             // Check if we should sign the tez:
             if (Helper.CertForSigning != null)
