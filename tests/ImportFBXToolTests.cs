@@ -143,13 +143,20 @@ namespace Suite.Tests {
             Assert.Equal(summary, dialogs.Said.Skip(1).SingleOrDefault());
         }
 
-        [Fact]
-        public void Cancel_during_the_import_removes_the_partial_output_and_says_nothing() {
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)] // the window's close box
+        public void Cancel_during_the_import_removes_the_partial_output_and_says_nothing(bool cancelButton) {
             object big = Add(Model("big.fbx", 1, 1));
             using (var stream = File.Create((string)Private.Get(big, "InputPath")))
                 stream.SetLength(512L << 20);
 
-            Import(processing => ((Button)Private.Get(processing, "btnCancel")).PerformClick());
+            Import(processing => {
+                if (cancelButton)
+                    ((Button)Private.Get(processing, "btnCancel")).PerformClick();
+                else
+                    processing.Close();
+            });
 
 
             Assert.False(File.Exists(Path.Combine(folder, "big.3dml")));

@@ -257,11 +257,16 @@ namespace Suite.Tests {
             using (var run = Run("MeshLayerConverter")) {
                 Type(run, "textMeshModel", tileset);
                 Type(run, "textOutputFolder", output);
+                run.Do(() => ((ComboBox)Private.Get(run.Form, "geometricComboBox")).SelectedIndex = 1);
+                Type(run, "textBoxFactor", "1..5");
+                Click(run, "Create");
+                FormRun.Until(() => run.Messages.Length > 0, "the factor to be refused");
+                Type(run, "textBoxFactor", "1.5");
 
                 Click(run, "Create");
 
-                FormRun.Until(() => run.Messages.Length > 0, "the conversion");
-                Assert.Equal(new[] { "The mesh layer was exported successfully." }, run.Messages);
+                FormRun.Until(() => run.Messages.Length > 1, "the conversion");
+                Assert.Equal(new[] { "Please enter the custom factor.", "The mesh layer was exported successfully." }, run.Messages);
             }
         }
 

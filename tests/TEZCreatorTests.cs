@@ -154,7 +154,7 @@ namespace Suite.Tests {
         [Fact]
         public void CommandLinePackagesEachOptionIntoASignedTez() {
             string tool = Write("Add-ons/Measure/Tool.xml", "<Tool caption=\"Measure\" />");
-            Write("Add-ons/Measure/measure.html", "<html />");
+            Write("Add-ons/Measure/measure-page-with-a-name-long-enough-to-take-two-lines-in-the-manifest.html", "<html />");
             string library = Write("Libraries/Roads.sldl", "roads");
             Write("Libraries/Roads/layer.shp", "shapes");
             string fly = Write("Globe/City.fly", "<fly />");
@@ -166,7 +166,7 @@ namespace Suite.Tests {
 
             var entries = Entries(output);
             Assert.Equal("<Tool caption=\"Measure\" />", entries["Measure/Tool.xml"]);
-            Assert.Equal("<html />", entries["Measure/measure.html"]);
+            Assert.Equal("<html />", entries["Measure/measure-page-with-a-name-long-enough-to-take-two-lines-in-the-manifest.html"]);
             Assert.Equal("roads", entries["DataLibraries/Roads.sldl"]);
             Assert.Equal("shapes", entries["DataLibraries/Roads/layer.shp"]);
             Assert.Equal("from another package", entries["Extra/readme.txt"]);
@@ -185,19 +185,24 @@ namespace Suite.Tests {
             Assert.False(entries.ContainsKey("META-INF/properties.xml"));
             Assert.False(Directory.Exists(Work), "the work folder is removed");
             AssertSigned(output);
+
+            string damaged = Write("Damaged.tez", "not a zip");
+            RunCommandLine("--outputTEZ", Path.Combine(folder, "again.tez"), "--addTEZ", damaged);
+            Assert.Equal("not a zip", File.ReadAllText(damaged));
         }
 
         [Fact]
         public void CommandLineFlyAsJsonMakesAToggleToolAndAnAutoStart() {
             string fly = Write("Globe/City.fly", "<fly />");
             Write("Globe/textures/roof.png", "roof");
-            string flyJson = "{\"flyLayers\":[{\"path\":\"" + fly + "\",\"includeFolder\":true,\"toggleLayer\":true,\"autoStart\":true}]}";
+            string flyJson = "{\"flyLayers\":[{\"path\":\"" + fly + "\",\"includeFolder\":true,\"toggleLayer\":true,\"autoStart\":true,\"description\":\"Roads & rails\"}]}";
             RunCommandLine("--outputTEZ", output, "--addFly", flyJson);
 
             var entries = Entries(output);
             string toggle = entries.Keys.Single(name => name.EndsWith("/City.html")).Split('/')[0];
             Assert.StartsWith("ToggleFly_", toggle);
             Assert.Contains("SGWorld.ProjectTree.LoadFlyLayer", entries[toggle + "/City.html"]);
+            Assert.Equal("Roads & rails Fly", System.Xml.Linq.XElement.Parse(entries[toggle + "/Tool.xml"]).Attribute("caption").Value);
             Assert.Contains("City.html", entries[toggle + "/Tool.xml"]);
             Assert.True(entries.ContainsKey(toggle + "/ToggleFlys.ico"));
             Assert.Equal("<fly />", entries[toggle + "/flyfile/City.fly"]);

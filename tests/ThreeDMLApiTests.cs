@@ -144,8 +144,10 @@ namespace Suite.Tests {
             creator.AddBIMDataSource("near", Model("near.obj", 1, 1), Wgs84, 2, 2);
             creator.AddBIMDataSource("far", Model("far.obj", 50, 50), Wgs84, 51, 51);
             Create(creator, source);
-            var extractor = new _3DMLExtractor { Source3DML = source, Target3DML = target };
+            var extractor = new _3DMLExtractor { Source3DML = "http://127.0.0.1:1/two.3dml", Target3DML = target };
             extractor.SetExtractionArea(0, 0, 10, 10);
+            Assert.Throws<System.Net.WebException>(() => extractor.BeginExtraction()); // a web source out of reach
+            extractor.Source3DML = source;
             var finished = new ManualResetEventSlim();
             var errors = new List<string>();
             extractor.OnError += errors.Add;
