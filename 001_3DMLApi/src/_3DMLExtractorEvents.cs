@@ -35,7 +35,7 @@ namespace _3DML.Api
 
         /// <summary>
         /// The sink's vtable must list OnError, OnFinished, OnProgress in that order from slot
-        /// zero, each slot one pointer wide.
+        /// three, after the IUnknown methods, each slot one pointer wide.
         /// </summary>
         public _3DMLExtractorEvents(IntPtr implementor)
         {
@@ -43,7 +43,7 @@ namespace _3DML.Api
 
             // assign method pointers using the Vtable
             long implAddr = Marshal.ReadIntPtr(implementor).ToInt64();
-            var index = 0;
+            var index = 3;
 
             IntPtr pOnError = Marshal.ReadIntPtr(new IntPtr(implAddr + (IntPtr.Size * index)));
             this.OnErrorImpl = (OnErrorDelegate)Marshal.GetDelegateForFunctionPointer(pOnError, typeof(OnErrorDelegate));
