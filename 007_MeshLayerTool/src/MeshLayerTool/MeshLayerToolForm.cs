@@ -1221,13 +1221,13 @@ namespace MeshLayerTool
         }
 
         /// <summary>
-        /// Uri accepts absolute paths such as C:\a.3dml as file URIs. Relative paths throw
-        /// UriFormatException here.
+        /// Uri accepts absolute paths such as C:\a.3dml as file URIs. Strings that aren't
+        /// absolute URIs, such as relative paths, count as local paths.
         /// </summary>
         private static bool IsLocalPath(string p)
         {
-            var uri = new Uri(p);
-            return uri.IsFile;
+            Uri uri;
+            return !Uri.TryCreate(p, UriKind.Absolute, out uri) || uri.IsFile;
         }
 
         private bool ValidateInput()
