@@ -155,7 +155,7 @@ namespace RENNOTIA.UploadServiceAPI
           // The cookie checks apply only when connecting to publish. With forPublish false, a
           // connection is made even for an invalid cookie as long as the server answers a ping.
           if (forPublish && connectResult.CookieValidation == CookieValidationEnum.UploadNotAvailableWrongSiteForUser)
-            throw new Exception(string.Format(RENNOTIA.UploadServiceAPI.Properties.Resources.UploadNotAvailableWrongSiteForUser, (object) connectResult.TargetSiteName, (object) connectResult.UserSiteName));
+            throw new Exception(string.Format(RENNOTIA.UploadServiceAPI.Properties.Resources.UploadNotAvailableWrongSiteForUser, connectResult.TargetSiteName, connectResult.UserSiteName));
           if (forPublish && connectResult.CookieValidation == CookieValidationEnum.UploadNotAvailable)
             throw new Exception(RENNOTIA.UploadServiceAPI.Properties.Resources.LoginPermissionCheck);
           if (forPublish && connectResult.CookieValidation == CookieValidationEnum.NotValid)
@@ -165,15 +165,15 @@ namespace RENNOTIA.UploadServiceAPI
           this.Pause = false;
           // Tries the "/SGupload" endpoint first and falls back to "/SGupload.svc". _uploadSrvUri
           // keeps whichever answered the ping, and every later call is built on it.
-          this._uploadSrvUri = string.Format("{0}/SGupload", (object) this._sgUri.TrimEnd('/', '\\'));
+          this._uploadSrvUri = string.Format("{0}/SGupload", this._sgUri.TrimEnd('/', '\\'));
           bool? pingResult = this.PingServer();
           if (!pingResult.HasValue || !pingResult.Value)
           {
-            this._uploadSrvUri = string.Format("{0}/SGupload.svc", (object) this._sgUri.TrimEnd('/', '\\'));
+            this._uploadSrvUri = string.Format("{0}/SGupload.svc", this._sgUri.TrimEnd('/', '\\'));
             pingResult = this.PingServer();
           }
           if (!pingResult.HasValue || !pingResult.Value)
-            throw new Exception(string.Format(RENNOTIA.UploadServiceAPI.Properties.Resources.ServerUnavailable, (object) this._uploadSrvUri));
+            throw new Exception(string.Format(RENNOTIA.UploadServiceAPI.Properties.Resources.ServerUnavailable, this._uploadSrvUri));
           this.m_IsConnected = true;
           // Worker threads are created only once per connection. Disconnect nulls them so that the
           // next Connect starts new ones.
@@ -213,7 +213,7 @@ namespace RENNOTIA.UploadServiceAPI
       }
       catch (Exception)
       {
-        throw new Exception(string.Format(RENNOTIA.UploadServiceAPI.Properties.Resources.ServerUnavailable, (object) sgUrl));
+        throw new Exception(string.Format(RENNOTIA.UploadServiceAPI.Properties.Resources.ServerUnavailable, sgUrl));
       }
     }
 
@@ -228,14 +228,14 @@ namespace RENNOTIA.UploadServiceAPI
         if (this.m_ManagerThread != null)
         {
           this.m_ManagerThread.Join();
-          this.m_ManagerThread = (Thread) null;
+          this.m_ManagerThread = null;
         }
         if (this._events != null)
           this._events.SetEventsNull();
         if (this.m_EventThread != null)
         {
           this.m_EventThread.Join();
-          this.m_EventThread = (Thread) null;
+          this.m_EventThread = null;
         }
         HashSet<Thread> threadSet = new HashSet<Thread>();
         lock (this.o_ActiveUploadsLock)
@@ -300,21 +300,21 @@ namespace RENNOTIA.UploadServiceAPI
       Thread thread = new Thread(new ParameterizedThreadStart(this.LoadFiles));
       thread.IsBackground = true;
       thread.Name = "Begin Upload id=" + thread.ManagedThreadId.ToString();
-      thread.Start((object) new object[13]
+      thread.Start(new object[13]
       {
-        (object) path.Trim(),
-        (object) sourceToChecksum,
-        (object) layerName,
-        (object) description,
-        (object) tags,
-        (object) readPerms,
-        (object) writePerm,
-        (object) forceNewCatalog,
-        (object) fileType,
-        (object) blockWidth,
-        (object) uniqueId,
-        (object) extraChecksumId?.Trim(),
-        (object) dataFolderId
+        path.Trim(),
+        sourceToChecksum,
+        layerName,
+        description,
+        tags,
+        readPerms,
+        writePerm,
+        forceNewCatalog,
+        fileType,
+        blockWidth,
+        uniqueId,
+        extraChecksumId?.Trim(),
+        dataFolderId
       });
       return uniqueId;
     }
@@ -325,19 +325,19 @@ namespace RENNOTIA.UploadServiceAPI
         return;
       UploadInfo uploadInfo = (UploadInfo) null;
       object[] args = (object[]) o;
-      string path = args[0] == null ? (string) null : (string) args[0];
-      string sourceToChecksum = args[1] == null ? (string) null : (string) args[1];
-      string layerName = args[2] == null ? (string) null : (string) args[2];
-      string description = args[3] == null ? (string) null : (string) args[3];
-      string tags = args[4] == null ? (string) null : (string) args[4];
-      UploadPermission readPerms = (UploadPermission) (args[5] ?? (object) UploadPermission.NONE);
-      UploadPermission writePerms = (UploadPermission) (args[6] ?? (object) UploadPermission.NONE);
+      string path = (string) args[0];
+      string sourceToChecksum = (string) args[1];
+      string layerName = (string) args[2];
+      string description = (string) args[3];
+      string tags = (string) args[4];
+      UploadPermission readPerms = (UploadPermission) (args[5] ?? UploadPermission.NONE);
+      UploadPermission writePerms = (UploadPermission) (args[6] ?? UploadPermission.NONE);
       bool forceNewCatalog = args[7] != null && (bool) args[7];
       FileType fileType = (FileType) args[8];
       long blockWidth = (long) args[9];
       int uniqueId = (int) args[10];
-      string extraChecksumId = args[11] == null ? (string) null : (string) args[11];
-      string dataFolderId = args[12] == null ? (string) null : (string) args[12];
+      string extraChecksumId = (string) args[11];
+      string dataFolderId = (string) args[12];
       // A folder is uploaded as "<folder>.zip" written next to it in the parent folder. A drive
       // root has no parent to hold that file and is rejected.
       if (!System.IO.File.Exists(path) && Directory.Exists(path))
@@ -346,7 +346,7 @@ namespace RENNOTIA.UploadServiceAPI
         if (directoryInfo.Parent == null)
         {
           if (this.m_IsConnected)
-            this.SendError(uniqueId, (string) null, RENNOTIA.UploadServiceAPI.Properties.Resources.UploadRootDir);
+            this.SendError(uniqueId, null, RENNOTIA.UploadServiceAPI.Properties.Resources.UploadRootDir);
           return;
         }
         string fileName = directoryInfo.Name + ".zip";
@@ -396,7 +396,7 @@ namespace RENNOTIA.UploadServiceAPI
               UploadInfo upInfo = queue.Dequeue();
               bool alreadyActive;
               lock (this.o_ActiveUploadsLock)
-                alreadyActive = ((IEnumerable<UploadInfo>) this.m_ActiveUploads.Keys).Where<UploadInfo>((Func<UploadInfo, bool>) (x => x.FullPath == upInfo.FullPath)).Count<UploadInfo>() > 0;
+                alreadyActive = this.m_ActiveUploads.Keys.Where(x => x.FullPath == upInfo.FullPath).Count() > 0;
               // Two uploads of the same output path never run at once. The later one goes back to
               // the shared queue and is retried on a later pass.
               if (alreadyActive)
@@ -413,7 +413,7 @@ namespace RENNOTIA.UploadServiceAPI
                 // Upload always finds it to remove.
                 lock (this.o_ActiveUploadsLock)
                   this.m_ActiveUploads.Add(upInfo, thread);
-                thread.Start((object) upInfo);
+                thread.Start(upInfo);
               }
             }
           }
@@ -448,7 +448,7 @@ namespace RENNOTIA.UploadServiceAPI
               case "progress":
                 ProgressEventArgs progressArgs = (ProgressEventArgs) tuple.Item2;
                 if (this.OnProgress != null)
-                  this.OnProgress((object) progressArgs.RelativePath, progressArgs);
+                  this.OnProgress(progressArgs.RelativePath, progressArgs);
                 if (this._events != null)
                 {
                   // The COM client receives only a percentage. For example, 250 of 1,000 bytes
@@ -460,7 +460,7 @@ namespace RENNOTIA.UploadServiceAPI
               case "error":
                 ErrorEventArgs errorArgs = (ErrorEventArgs) tuple.Item2;
                 if (this.OnError != null)
-                  this.OnError((object) errorArgs.RelativePath, errorArgs);
+                  this.OnError(errorArgs.RelativePath, errorArgs);
                 if (this._events != null)
                 {
                   this._events.OnError(errorArgs.UniqueId, errorArgs.ErrorMessage);
@@ -470,7 +470,7 @@ namespace RENNOTIA.UploadServiceAPI
               case "finish":
                 FinishEventArgs finishArgs = (FinishEventArgs) tuple.Item2;
                 if (this.OnFinish != null)
-                  this.OnFinish((object) finishArgs.RelativePath, finishArgs);
+                  this.OnFinish(finishArgs.RelativePath, finishArgs);
                 if (this._events != null)
                 {
                   this._events.OnFinished(finishArgs.UniqueId, finishArgs.CatalogId);
@@ -491,7 +491,7 @@ namespace RENNOTIA.UploadServiceAPI
       UploadInfo upinfo = (UploadInfo) obj;
       try
       {
-        string zipError = (string) null;
+        string zipError = null;
         if (upinfo.IsZip)
         {
           // The folder to archive is derived back from the zip path by removing ".zip". Inside the
@@ -538,13 +538,13 @@ namespace RENNOTIA.UploadServiceAPI
           // (CatalogId −1) qualify. Ordering by CatalogId descending puts cataloged records ahead
           // of uncataloged partial uploads.
           root = metadata
-            .Where<RENNOTIA.UploadService.FileData>((Func<RENNOTIA.UploadService.FileData, bool>) (x => x.FileHash == requiredHash))
-            .Where<RENNOTIA.UploadService.FileData>((Func<RENNOTIA.UploadService.FileData, bool>) (x => x.CurrentSize <= mainFileInfo.Length && x.OriginalSize == mainFileInfo.Length))
-            .Where<RENNOTIA.UploadService.FileData>((Func<RENNOTIA.UploadService.FileData, bool>) (x => x.ReadPermission == 0 || x.ReadPermission == (int) upinfo.ReadPerms))
-            .Where<RENNOTIA.UploadService.FileData>((Func<RENNOTIA.UploadService.FileData, bool>) (x => x.WritePermission == 0 || x.WritePermission == (int) upinfo.WritePerms))
-            .Where<RENNOTIA.UploadService.FileData>((Func<RENNOTIA.UploadService.FileData, bool>) (x => !upinfo.ForceNewCatalog || x.CatalogId == -1L))
-            .OrderByDescending<RENNOTIA.UploadService.FileData, long>((Func<RENNOTIA.UploadService.FileData, long>) (x => x.CatalogId))
-            .FirstOrDefault<RENNOTIA.UploadService.FileData>();
+            .Where(x => x.FileHash == requiredHash)
+            .Where(x => x.CurrentSize <= mainFileInfo.Length && x.OriginalSize == mainFileInfo.Length)
+            .Where(x => x.ReadPermission == 0 || x.ReadPermission == (int) upinfo.ReadPerms)
+            .Where(x => x.WritePermission == 0 || x.WritePermission == (int) upinfo.WritePerms)
+            .Where(x => !upinfo.ForceNewCatalog || x.CatalogId == -1L)
+            .OrderByDescending(x => x.CatalogId)
+            .FirstOrDefault();
           // A matching record that is already cataloged means the data is on the server. Finish
           // events go out for it and for each cataloged related item, and nothing is uploaded.
           if (root != null && root.CatalogId != -1L)
@@ -554,7 +554,7 @@ namespace RENNOTIA.UploadServiceAPI
               this.SendFinish(upinfo.RelativePath, upinfo.UniqueId, upinfo.LayerName, root.CatalogIdOut);
               if (root.RelativeItems != null)
               {
-                foreach (RENNOTIA.UploadService.FileData fileData in ((IEnumerable<RENNOTIA.UploadService.FileData>) root.RelativeItems).Where<RENNOTIA.UploadService.FileData>((Func<RENNOTIA.UploadService.FileData, bool>) (x => x.CatalogId != -1L)))
+                foreach (RENNOTIA.UploadService.FileData fileData in root.RelativeItems.Where(x => x.CatalogId != -1L))
                   this.SendFinish(fileData.RelativePath, upinfo.UniqueId, fileData.RelativePath, fileData.CatalogIdOut);
               }
             }
@@ -571,12 +571,12 @@ namespace RENNOTIA.UploadServiceAPI
           uploadIden = this.GetResumeUploadIdentifier(upinfo.UniqueId, root.RelativePath);
         List<FileInfo> uploadFiles = new List<FileInfo>();
         if (!upinfo.IsZip && upinfo.TrailingUploads != null)
-          uploadFiles.AddRange((IEnumerable<FileInfo>) upinfo.TrailingUploads);
+          uploadFiles.AddRange(upinfo.TrailingUploads);
         // The main file is sent last, after its companion files.
         uploadFiles.Add(mainFileInfo);
         // The total combines the main file and its companion files, so progress runs across all of
         // them from 0 to 100%.
-        long totalToUpload = uploadFiles.Sum<FileInfo>((Func<FileInfo, long>) (x => x.Length));
+        long totalToUpload = uploadFiles.Sum(x => x.Length);
         long allAlreadyUploaded = 0;
         foreach (FileInfo uploadFile in uploadFiles)
         {
@@ -586,8 +586,8 @@ namespace RENNOTIA.UploadServiceAPI
               return;
             if (this.Pause && this.m_IsConnected)
               Thread.Sleep(100);
-            metadata = this.UploadSlice(upinfo.UniqueId, uploadIden, uploadFile.FullName, uploadFile.Name, true, upinfo.IsZip, fileRangeStart, uploadFile.Length, uploadFile.FullName == mainFileInfo.FullName ? fileHash : "", uploadFile.LastWriteTime, uploadFile.FullName == mainFileInfo.FullName ? upinfo.LayerName : (string) null, sourceHash, allAlreadyUploaded, totalToUpload);
-            if (this.m_IsConnected && metadata.Count == 0 && (object) uploadFile != (object) mainFileInfo)
+            metadata = this.UploadSlice(upinfo.UniqueId, uploadIden, uploadFile.FullName, uploadFile.Name, true, upinfo.IsZip, fileRangeStart, uploadFile.Length, uploadFile.FullName == mainFileInfo.FullName ? fileHash : "", uploadFile.LastWriteTime, uploadFile.FullName == mainFileInfo.FullName ? upinfo.LayerName : null, sourceHash, allAlreadyUploaded, totalToUpload);
+            if (this.m_IsConnected && metadata.Count == 0 && uploadFile != mainFileInfo)
               return;
             // The server answers each slice with its stored size. If that is not the expected end
             // of the slice, or the answer is empty after an error, the loop stops sending further
@@ -651,7 +651,7 @@ namespace RENNOTIA.UploadServiceAPI
       string text = "";
       // Messages from the whole inner-exception chain are listed outermost first, one per line,
       // followed by the outer exception's stack trace.
-      SGUploadManager.GetExceptionMessages(ex).ForEach((Action<string>) (x => text = text + x + "\r\n"));
+      SGUploadManager.GetExceptionMessages(ex).ForEach(x => text = text + x + "\r\n");
       if (ex != null)
         text = text + "Stack Trace: " + ex.StackTrace;
       return text;
@@ -664,7 +664,7 @@ namespace RENNOTIA.UploadServiceAPI
         return stringList;
       stringList.Add(ex.Message);
       if (ex.InnerException != null)
-        stringList.AddRange((IEnumerable<string>) SGUploadManager.GetExceptionMessages(ex.InnerException));
+        stringList.AddRange(SGUploadManager.GetExceptionMessages(ex.InnerException));
       return stringList;
     }
 
@@ -672,7 +672,7 @@ namespace RENNOTIA.UploadServiceAPI
     {
       List<string> stringList = new List<string>() { fullPath };
       if (trailingUploads != null)
-        stringList.AddRange(trailingUploads.Select<FileInfo, string>((Func<FileInfo, string>) (x => x.FullName)));
+        stringList.AddRange(trailingUploads.Select(x => x.FullName));
       return stringList.ToArray();
     }
 
@@ -686,7 +686,7 @@ namespace RENNOTIA.UploadServiceAPI
       {
         if (item.FileName == fileName)
           return item.CurrentSize;
-        RENNOTIA.UploadService.FileData fileData = item.RelativeItems?.Find((Predicate<RENNOTIA.UploadService.FileData>) (x => x.FileName == fileName));
+        RENNOTIA.UploadService.FileData fileData = item.RelativeItems?.Find(x => x.FileName == fileName);
         if (fileData != null)
           return fileData.CurrentSize;
       }
@@ -708,11 +708,11 @@ namespace RENNOTIA.UploadServiceAPI
 
     private bool? PingServer()
     {
-      WebResponse webResponse = (WebResponse) null;
+      WebResponse webResponse = null;
       bool? result;
       try
       {
-        webResponse = SGUploadManager.CreateRequest(string.Format("{0}/Ping", (object) this._uploadSrvUri), this.UPLOAD_OPERATIONS_TIMEOUT).GetResponse();
+        webResponse = SGUploadManager.CreateRequest(string.Format("{0}/Ping", this._uploadSrvUri), this.UPLOAD_OPERATIONS_TIMEOUT).GetResponse();
         new StreamReader(webResponse.GetResponseStream()).ReadToEnd();
         return new bool?(true);
       }
@@ -734,13 +734,13 @@ namespace RENNOTIA.UploadServiceAPI
 
     private string GetNewUploadIdentifier(int uniqueId)
     {
-      WebResponse webResponse = (WebResponse) null;
+      WebResponse webResponse = null;
       if (!this.m_IsConnected)
-        return (string) null;
+        return null;
       string test = "";
       try
       {
-        HttpWebRequest req = SGUploadManager.CreateRequest(string.Format("{0}/GetNewUploadIdentifier", (object) this._uploadSrvUri), this.UPLOAD_OPERATIONS_TIMEOUT, "POST");
+        HttpWebRequest req = SGUploadManager.CreateRequest(string.Format("{0}/GetNewUploadIdentifier", this._uploadSrvUri), this.UPLOAD_OPERATIONS_TIMEOUT, "POST");
         req.Headers["Cookie"] = this._Cookie;
         req.ContentType = "application/x-www-form-urlencoded";
         req.ContentLength = 0L;
@@ -757,25 +757,25 @@ namespace RENNOTIA.UploadServiceAPI
       catch (WebException ex)
       {
         if (!this.m_IsConnected)
-          return (string) null;
+          return null;
         string str = "";
         if (ex.Response != null)
           str = new StreamReader(ex.Response.GetResponseStream()).ReadToEnd();
         string errorMsg = str;
         this.SendError(uniqueId, "", errorMsg);
-        return (string) null;
+        return null;
       }
       catch (ThreadAbortException)
       {
-        return (string) null;
+        return null;
       }
       catch (Exception ex)
       {
         if (!this.m_IsConnected)
-          return (string) null;
+          return null;
         string errorMsg = "UNHANDLED EXCEPTION in GetNewUploadIdentifier(): " + SGUploadManager.ParseException(ex);
         this.SendError(uniqueId, "", errorMsg);
-        return (string) null;
+        return null;
       }
       finally
       {
@@ -786,13 +786,13 @@ namespace RENNOTIA.UploadServiceAPI
 
     private string GetResumeUploadIdentifier(int uniqueId, string relativePath)
     {
-      WebResponse webResponse = (WebResponse) null;
+      WebResponse webResponse = null;
       if (!this.m_IsConnected)
-        return (string) null;
+        return null;
       string test = "";
       try
       {
-        HttpWebRequest req = SGUploadManager.CreateRequest(string.Format("{0}/GetResumeUploadIdentifier?relativePath={1}", (object) this._uploadSrvUri, (object) HttpUtility.UrlEncode(relativePath, Encoding.UTF8)), this.UPLOAD_OPERATIONS_TIMEOUT, "POST");
+        HttpWebRequest req = SGUploadManager.CreateRequest(string.Format("{0}/GetResumeUploadIdentifier?relativePath={1}", this._uploadSrvUri, HttpUtility.UrlEncode(relativePath, Encoding.UTF8)), this.UPLOAD_OPERATIONS_TIMEOUT, "POST");
         req.Headers["Cookie"] = this._Cookie;
         req.ContentType = "application/x-www-form-urlencoded";
         req.ContentLength = 0L;
@@ -809,25 +809,25 @@ namespace RENNOTIA.UploadServiceAPI
       catch (WebException ex)
       {
         if (!this.m_IsConnected)
-          return (string) null;
+          return null;
         string str = "";
         if (ex.Response != null)
           str = new StreamReader(ex.Response.GetResponseStream()).ReadToEnd();
         string errorMsg = str;
         this.SendError(uniqueId, "", errorMsg);
-        return (string) null;
+        return null;
       }
       catch (ThreadAbortException)
       {
-        return (string) null;
+        return null;
       }
       catch (Exception ex)
       {
         if (!this.m_IsConnected)
-          return (string) null;
+          return null;
         string errorMsg = "UNHANDLED EXCEPTION in GetResumeUploadIdentifier(): " + ex.Message;
         this.SendError(uniqueId, "", errorMsg);
-        return (string) null;
+        return null;
       }
       finally
       {
@@ -839,17 +839,17 @@ namespace RENNOTIA.UploadServiceAPI
     private List<RENNOTIA.UploadService.FileData> GetMetadata(int uniqueId = -1, string hash = null, params string[] pathes)
     {
       List<RENNOTIA.UploadService.FileData> fileDataList = new List<RENNOTIA.UploadService.FileData>();
-      WebResponse webResponse = (WebResponse) null;
+      WebResponse webResponse = null;
       if (!this.m_IsConnected)
         return new List<RENNOTIA.UploadService.FileData>();
       string str = "";
       try
       {
-        str = string.Join("|", (IEnumerable<string>) pathes.ToList<string>());
+        str = string.Join("|", pathes.ToList());
         string hashQuery = "";
         if (!string.IsNullOrEmpty(hash))
           hashQuery = "&hashcode=" + HttpUtility.UrlEncode(hash, Encoding.UTF8);
-        HttpWebRequest req = SGUploadManager.CreateRequest(string.Format("{0}/GetMetaData?relativePath={1}{2}", (object) this._uploadSrvUri, (object) HttpUtility.UrlEncode(str, Encoding.UTF8), (object) hashQuery), this.UPLOAD_OPERATIONS_TIMEOUT, "POST");
+        HttpWebRequest req = SGUploadManager.CreateRequest(string.Format("{0}/GetMetaData?relativePath={1}{2}", this._uploadSrvUri, HttpUtility.UrlEncode(str, Encoding.UTF8), hashQuery), this.UPLOAD_OPERATIONS_TIMEOUT, "POST");
         req.Headers["Cookie"] = this._Cookie;
         req.ContentType = "application/x-www-form-urlencoded";
         req.ContentLength = 0L;
@@ -900,9 +900,9 @@ namespace RENNOTIA.UploadServiceAPI
         this.SendError(uniqueId, relativePath, RENNOTIA.UploadServiceAPI.Properties.Resources.NotConnected + " (UploadSlice)");
         return new List<RENNOTIA.UploadService.FileData>();
       }
-      HttpWebRequest request = (HttpWebRequest) null;
-      WebResponse webResponse = (WebResponse) null;
-      Stream stream = (Stream) null;
+      HttpWebRequest request = null;
+      WebResponse webResponse = null;
+      Stream stream = null;
       try
       {
         // A slice is at most BYTES_PER_SLICE bytes, which keeps the size within int. For example,
@@ -925,13 +925,13 @@ namespace RENNOTIA.UploadServiceAPI
         // An empty request with extraParams "validate=true" is sent first. The server can reject
         // the slice parameters before any body bytes are streamed. Any failure here throws and is
         // reported through the catch blocks.
-        string validateUri = string.Format("{0}/UploadSlice?uploadIden={1}&relativePath={2}&sliceStart={3}&sliceSize={4}&totalSize={5}&fileHash={6}&modifiedTicks={7}&extraParams={8}", (object) this._uploadSrvUri, (object) HttpUtility.UrlEncode(uploadIden, Encoding.UTF8), (object) HttpUtility.UrlEncode(relativePath, Encoding.UTF8), (object) sliceStart, (object) sliceSize, (object) totalFileLength, (object) fileHash, (object) modifiedAt.Ticks, (object) "validate=true");
+        string validateUri = string.Format("{0}/UploadSlice?uploadIden={1}&relativePath={2}&sliceStart={3}&sliceSize={4}&totalSize={5}&fileHash={6}&modifiedTicks={7}&extraParams={8}", this._uploadSrvUri, HttpUtility.UrlEncode(uploadIden, Encoding.UTF8), HttpUtility.UrlEncode(relativePath, Encoding.UTF8), sliceStart, sliceSize, totalFileLength, fileHash, modifiedAt.Ticks, "validate=true");
         HttpWebRequest validateRequest = this.CreateUploadSliceRequest(validateUri);
         WebResponse validateResponse = validateRequest.GetResponse();
         using (validateResponse)
           validateResponse.Close();
-        webResponse = (WebResponse) null;
-        string uploadUri = string.Format("{0}/UploadSlice?uploadIden={1}&relativePath={2}&sliceStart={3}&sliceSize={4}&totalSize={5}&fileHash={6}&modifiedTicks={7}&extraParams={8}", (object) this._uploadSrvUri, (object) HttpUtility.UrlEncode(uploadIden, Encoding.UTF8), (object) HttpUtility.UrlEncode(relativePath, Encoding.UTF8), (object) sliceStart, (object) sliceSize, (object) totalFileLength, (object) fileHash, (object) modifiedAt.Ticks, (object) extraParams);
+        webResponse = null;
+        string uploadUri = string.Format("{0}/UploadSlice?uploadIden={1}&relativePath={2}&sliceStart={3}&sliceSize={4}&totalSize={5}&fileHash={6}&modifiedTicks={7}&extraParams={8}", this._uploadSrvUri, HttpUtility.UrlEncode(uploadIden, Encoding.UTF8), HttpUtility.UrlEncode(relativePath, Encoding.UTF8), sliceStart, sliceSize, totalFileLength, fileHash, modifiedAt.Ticks, extraParams);
         request = this.CreateUploadSliceRequest(uploadUri);
         // With buffering off, ContentLength must be set before GetRequestStream. Exactly sliceSize
         // bytes must then be written, or the request fails.
@@ -1009,7 +1009,7 @@ namespace RENNOTIA.UploadServiceAPI
       {
         if (!this.m_IsConnected)
           return new List<RENNOTIA.UploadService.FileData>();
-        string errorMsg = string.Format("UNHANDLED EXCEPTION in UploadSlice(): failed when uploading file {0}, exception: {1}, inner exception: {2}", (object) fullPath, (object) ex.Message, (object) (ex.InnerException == null ? "" : ex.InnerException.Message));
+        string errorMsg = string.Format("UNHANDLED EXCEPTION in UploadSlice(): failed when uploading file {0}, exception: {1}, inner exception: {2}", fullPath, ex.Message, (ex.InnerException == null ? "" : ex.InnerException.Message));
         if (sendEvents)
           this.SendError(uniqueId, relativePath, errorMsg);
         return new List<RENNOTIA.UploadService.FileData>();
@@ -1039,7 +1039,7 @@ namespace RENNOTIA.UploadServiceAPI
         return new List<RENNOTIA.UploadService.FileData>();
       }
       List<RENNOTIA.UploadService.FileData> fileDataList = new List<RENNOTIA.UploadService.FileData>();
-      WebResponse webResponse = (WebResponse) null;
+      WebResponse webResponse = null;
       try
       {
         string str = upInfo.DataFolderId ?? "";
@@ -1047,7 +1047,7 @@ namespace RENNOTIA.UploadServiceAPI
         // invariant culture so the query value stays digits only.
         if (str == "" && forceDataFolderId > 0L)
           str = forceDataFolderId.ToString((IFormatProvider) CultureInfo.InvariantCulture);
-        HttpWebRequest req = SGUploadManager.CreateRequest(string.Format("{0}/ImportLayer?relativePath={1}&layerName={2}&description={3}&tags={4}&read={5}&write={6}&fileType={7}&blockWidth={8}&dataFolderId={9}", (object) this._uploadSrvUri, (object) HttpUtility.UrlEncode(importName, Encoding.UTF8), (object) HttpUtility.UrlEncode(upInfo.LayerName ?? ""), (object) HttpUtility.UrlEncode(upInfo.Description), (object) HttpUtility.UrlEncode(upInfo.Tags), (object) HttpUtility.UrlEncode(((int) upInfo.ReadPerms).ToString()), (object) HttpUtility.UrlEncode(((int) upInfo.WritePerms).ToString()), (object) HttpUtility.UrlEncode(upInfo._FileType.ToString()), (object) HttpUtility.UrlDecode(upInfo.BlockWidth.ToString()), (object) HttpUtility.UrlDecode(str)), this.UPLOAD_OPERATIONS_TIMEOUT, "POST");
+        HttpWebRequest req = SGUploadManager.CreateRequest(string.Format("{0}/ImportLayer?relativePath={1}&layerName={2}&description={3}&tags={4}&read={5}&write={6}&fileType={7}&blockWidth={8}&dataFolderId={9}", this._uploadSrvUri, HttpUtility.UrlEncode(importName, Encoding.UTF8), HttpUtility.UrlEncode(upInfo.LayerName ?? ""), HttpUtility.UrlEncode(upInfo.Description), HttpUtility.UrlEncode(upInfo.Tags), HttpUtility.UrlEncode(((int) upInfo.ReadPerms).ToString()), HttpUtility.UrlEncode(((int) upInfo.WritePerms).ToString()), HttpUtility.UrlEncode(upInfo._FileType.ToString()), HttpUtility.UrlDecode(upInfo.BlockWidth.ToString()), HttpUtility.UrlDecode(str)), this.UPLOAD_OPERATIONS_TIMEOUT, "POST");
         req.Headers["Cookie"] = this._Cookie;
         req.ContentType = "application/x-www-form-urlencoded";
         req.ContentLength = 0L;
@@ -1077,7 +1077,7 @@ namespace RENNOTIA.UploadServiceAPI
       {
         if (!this.m_IsConnected)
           return new List<RENNOTIA.UploadService.FileData>();
-        string errorMsg = string.Format("UNHANDLED EXCEPTION in ImportLayer(): failed when cataloging layer {0}, exception: {1}, inner exception: {2}", (object) upInfo.RelativePath, (object) ex.Message, (object) (ex.InnerException == null ? "" : ex.InnerException.Message));
+        string errorMsg = string.Format("UNHANDLED EXCEPTION in ImportLayer(): failed when cataloging layer {0}, exception: {1}, inner exception: {2}", upInfo.RelativePath, ex.Message, (ex.InnerException == null ? "" : ex.InnerException.Message));
         if (upInfo.SendEvents)
           this.SendError(upInfo.UniqueId, upInfo.RelativePath, errorMsg);
         upInfo.ErrorMessage = errorMsg;
@@ -1093,7 +1093,7 @@ namespace RENNOTIA.UploadServiceAPI
     private void SendProgress(string relativePath, int uniqueId, long totalFileLength, DateTime statisLastTime, long statisLastBytes, long currSize)
     {
       DateTime now = DateTime.Now;
-      this.SendEvent("progress", (EventArgs) new ProgressEventArgs()
+      this.SendEvent("progress", new ProgressEventArgs()
       {
         UniqueId = uniqueId,
         RelativePath = relativePath,
@@ -1112,7 +1112,7 @@ namespace RENNOTIA.UploadServiceAPI
         stackTraceIndex = msg.IndexOf("\\u000aStack Trace: ");
       if (stackTraceIndex > -1)
         text = msg.Substring(0, stackTraceIndex);
-      this.SendEvent("error", (EventArgs) new ErrorEventArgs()
+      this.SendEvent("error", new ErrorEventArgs()
       {
         UniqueId = uniqueId,
         RelativePath = relativePath,
@@ -1122,7 +1122,7 @@ namespace RENNOTIA.UploadServiceAPI
 
     private void SendFinish(string relativePath, int uniqueId, string layerName, string catalogId)
     {
-      this.SendEvent("finish", (EventArgs) new FinishEventArgs()
+      this.SendEvent("finish", new FinishEventArgs()
       {
         UniqueId = uniqueId,
         LayerName = layerName,
@@ -1146,13 +1146,13 @@ namespace RENNOTIA.UploadServiceAPI
     public string GetInfo(string fullPath, string extraChecksumId = null)
     {
       XDocument xdocument = new XDocument();
-      XDeclaration xdeclaration = new XDeclaration("1.0", "utf-8", (string) null);
+      XDeclaration xdeclaration = new XDeclaration("1.0", "utf-8", null);
       xdocument.Declaration = xdeclaration;
-      WebResponse webResponse = (WebResponse) null;
+      WebResponse webResponse = null;
       try
       {
-        XElement layersElement = new XElement((XName) "Layers", (object) new XAttribute((XName) "request", (object) fullPath));
-        xdocument.Add((object) layersElement);
+        XElement layersElement = new XElement("Layers", new XAttribute("request", fullPath));
+        xdocument.Add(layersElement);
         FileInfo file = new FileInfo(fullPath);
         List<FileInfo> trailingUploads = this.GetTrailingUploads(file);
         string[] files = this.GetFilesForHash(file.FullName, trailingUploads);
@@ -1160,9 +1160,9 @@ namespace RENNOTIA.UploadServiceAPI
         while (this.Pause && this.m_IsConnected)
           Thread.Sleep(1000);
         if (!this.m_IsConnected)
-          return (string) null;
+          return null;
         string name = file.Name;
-        HttpWebRequest req = SGUploadManager.CreateRequest(string.Format("{0}/GetMetaData?relativePath={1}&hashcode={2}", (object) this._uploadSrvUri, (object) HttpUtility.UrlEncode(name, Encoding.UTF8), (object) HttpUtility.UrlEncode(hash, Encoding.UTF8)), this.UPLOAD_OPERATIONS_TIMEOUT, "POST");
+        HttpWebRequest req = SGUploadManager.CreateRequest(string.Format("{0}/GetMetaData?relativePath={1}&hashcode={2}", this._uploadSrvUri, HttpUtility.UrlEncode(name, Encoding.UTF8), HttpUtility.UrlEncode(hash, Encoding.UTF8)), this.UPLOAD_OPERATIONS_TIMEOUT, "POST");
         req.Headers["Cookie"] = this._Cookie;
         req.ContentType = "application/x-www-form-urlencoded";
         req.ContentLength = 0L;
@@ -1177,22 +1177,22 @@ namespace RENNOTIA.UploadServiceAPI
         }
         // Only records with a positive catalog id are listed. Uploads that are partial or
         // uncataloged are left out.
-        foreach (RENNOTIA.UploadService.FileData fileData in source.Where<RENNOTIA.UploadService.FileData>((Func<RENNOTIA.UploadService.FileData, bool>) (x => x.CatalogId > 0L)))
+        foreach (RENNOTIA.UploadService.FileData fileData in source.Where(x => x.CatalogId > 0L))
         {
           while (this.Pause && this.m_IsConnected)
             Thread.Sleep(1000);
           if (!this.m_IsConnected)
-            return (string) null;
+            return null;
           // Permission values of 0 or less are written as empty attributes rather than as a
           // permission name.
           UploadPermission? readPermission = fileData.ReadPermission > 0 ? new UploadPermission?((UploadPermission) fileData.ReadPermission) : new UploadPermission?();
           UploadPermission? writePermission = fileData.WritePermission > 0 ? new UploadPermission?((UploadPermission) fileData.WritePermission) : new UploadPermission?();
-          XElement layerElement = new XElement((XName) "Layer", (object) new XAttribute((XName) "catalogId", (object) fileData.CatalogIdOut), (object) new XAttribute((XName) "owner", (object) fileData.Owner), (object) new XAttribute((XName) "readPermission", (object) (!readPermission.HasValue ? "" : ((int) readPermission.Value).ToString())), (object) new XAttribute((XName) "writePermission", (object) (!writePermission.HasValue ? "" : ((int) writePermission.Value).ToString())), (object) new XAttribute((XName) "readPermissionText", (object) (!readPermission.HasValue ? "" : readPermission.ToString())), (object) new XAttribute((XName) "writePermissionText", (object) (!writePermission.HasValue ? "" : writePermission.ToString())), (object) new XAttribute((XName) "is3dml", (object) (fileData.LayerType == "Mesh3DML" ? "1" : "0")), (object) new XAttribute((XName) "layerName", (object) (fileData.LayerName ?? "")), (object) new XAttribute((XName) "dataFolderId", (object) (fileData.DataFolderId > 0L ? fileData.DataFolderId.ToString((IFormatProvider) CultureInfo.InvariantCulture) : "")));
-          layersElement.Add((object) layerElement);
+          XElement layerElement = new XElement("Layer", new XAttribute("catalogId", fileData.CatalogIdOut), new XAttribute("owner", fileData.Owner), new XAttribute("readPermission", (!readPermission.HasValue ? "" : ((int) readPermission.Value).ToString())), new XAttribute("writePermission", (!writePermission.HasValue ? "" : ((int) writePermission.Value).ToString())), new XAttribute("readPermissionText", (!readPermission.HasValue ? "" : readPermission.ToString())), new XAttribute("writePermissionText", (!writePermission.HasValue ? "" : writePermission.ToString())), new XAttribute("is3dml", (fileData.LayerType == "Mesh3DML" ? "1" : "0")), new XAttribute("layerName", (fileData.LayerName ?? "")), new XAttribute("dataFolderId", (fileData.DataFolderId > 0L ? fileData.DataFolderId.ToString((IFormatProvider) CultureInfo.InvariantCulture) : "")));
+          layersElement.Add(layerElement);
         }
         // The count is taken after all Layer elements are added, so it equals the number of
         // cataloged records returned.
-        layersElement.Add((object) new XAttribute((XName) "count", (object) layersElement.Elements().Count<XElement>()));
+        layersElement.Add(new XAttribute("count", layersElement.Elements().Count()));
         StringBuilder stringBuilder = new StringBuilder();
         using (TextWriter textWriter = (TextWriter) new Utf8StringWriter(stringBuilder))
           xdocument.Save(textWriter);
@@ -1200,7 +1200,7 @@ namespace RENNOTIA.UploadServiceAPI
       }
       catch (ThreadAbortException)
       {
-        return (string) null;
+        return null;
       }
       catch (Exception ex)
       {
@@ -1216,18 +1216,18 @@ namespace RENNOTIA.UploadServiceAPI
     public string GetStorageStatus()
     {
       XDocument xdocument = new XDocument();
-      XDeclaration xdeclaration = new XDeclaration("1.0", "utf-8", (string) null);
+      XDeclaration xdeclaration = new XDeclaration("1.0", "utf-8", null);
       xdocument.Declaration = xdeclaration;
-      WebResponse webResponse = (WebResponse) null;
+      WebResponse webResponse = null;
       try
       {
-        XElement root = new XElement((XName) "StorageStatus");
-        xdocument.Add((object) root);
+        XElement root = new XElement("StorageStatus");
+        xdocument.Add(root);
         while (this.Pause && this.m_IsConnected)
           Thread.Sleep(1000);
         if (!this.m_IsConnected)
-          return (string) null;
-        HttpWebRequest req = SGUploadManager.CreateRequest(string.Format("{0}/GetStorageStatus", (object) this._uploadSrvUri), this.UPLOAD_OPERATIONS_TIMEOUT, "POST");
+          return null;
+        HttpWebRequest req = SGUploadManager.CreateRequest(string.Format("{0}/GetStorageStatus", this._uploadSrvUri), this.UPLOAD_OPERATIONS_TIMEOUT, "POST");
         req.Headers["Cookie"] = this._Cookie;
         req.ContentType = "application/x-www-form-urlencoded";
         req.ContentLength = 0L;
@@ -1243,7 +1243,7 @@ namespace RENNOTIA.UploadServiceAPI
         while (this.Pause && this.m_IsConnected)
           Thread.Sleep(1000);
         if (!this.m_IsConnected)
-          return (string) null;
+          return null;
         SGUploadManager.AddStorageItem(root, test?.UserStorage, "UserStorage");
         SGUploadManager.AddStorageItem(root, test?.GroupStorage, "GroupStorage");
         SGUploadManager.AddStorageItem(root, test?.SiteStorage, "SiteStorage");
@@ -1254,7 +1254,7 @@ namespace RENNOTIA.UploadServiceAPI
       }
       catch (ThreadAbortException)
       {
-        return (string) null;
+        return null;
       }
       catch (Exception ex)
       {
@@ -1270,25 +1270,25 @@ namespace RENNOTIA.UploadServiceAPI
     private static void AddStorageItem(XElement root, StorageItem storageItem, string storageItemName)
     {
       // A missing storage section still produces its element, with every attribute empty.
-      XElement xelement = new XElement((XName) storageItemName, (object) new XAttribute((XName) "IsLimited", (object) storageItem?.IsLimited ?? ""), (object) new XAttribute((XName) "StorageLimit", (object) storageItem?.StorageLimit ?? ""), (object) new XAttribute((XName) "StorageLimitDescription", (object) (storageItem?.StorageLimitDescription ?? "")), (object) new XAttribute((XName) "CurrentStorage", (object) storageItem?.CurrentStorage ?? ""), (object) new XAttribute((XName) "CurrentStorageDescription", (object) (storageItem?.CurrentStorageDescription ?? "")), (object) new XAttribute((XName) "RemainingStorage", (object) storageItem?.RemainingStorage ?? ""), (object) new XAttribute((XName) "RemainingStorageDescription", (object) (storageItem?.RemainingStorageDescription ?? "")), (object) new XAttribute((XName) "RemainingStoragePercentage", (object) storageItem?.RemainingStoragePercentage ?? ""));
-      root.Add((object) xelement);
+      XElement xelement = new XElement(storageItemName, new XAttribute("IsLimited", (object) storageItem?.IsLimited ?? ""), new XAttribute("StorageLimit", (object) storageItem?.StorageLimit ?? ""), new XAttribute("StorageLimitDescription", (storageItem?.StorageLimitDescription ?? "")), new XAttribute("CurrentStorage", (object) storageItem?.CurrentStorage ?? ""), new XAttribute("CurrentStorageDescription", (storageItem?.CurrentStorageDescription ?? "")), new XAttribute("RemainingStorage", (object) storageItem?.RemainingStorage ?? ""), new XAttribute("RemainingStorageDescription", (storageItem?.RemainingStorageDescription ?? "")), new XAttribute("RemainingStoragePercentage", (object) storageItem?.RemainingStoragePercentage ?? ""));
+      root.Add(xelement);
     }
 
     public string GetUserPermissionsForLayer(string layerId)
     {
       XDocument xdocument = new XDocument();
-      XDeclaration xdeclaration = new XDeclaration("1.0", "utf-8", (string) null);
+      XDeclaration xdeclaration = new XDeclaration("1.0", "utf-8", null);
       xdocument.Declaration = xdeclaration;
-      WebResponse webResponse = (WebResponse) null;
+      WebResponse webResponse = null;
       try
       {
-        XElement root = new XElement((XName) "UserPermissionsForLayer");
-        xdocument.Add((object) root);
+        XElement root = new XElement("UserPermissionsForLayer");
+        xdocument.Add(root);
         while (this.Pause && this.m_IsConnected)
           Thread.Sleep(1000);
         if (!this.m_IsConnected)
-          return (string) null;
-        HttpWebRequest req = SGUploadManager.CreateRequest(string.Format("{0}/GetUserPermissionsForLayer?layerId={1}", (object) this._uploadSrvUri, (object) layerId), this.UPLOAD_OPERATIONS_TIMEOUT, "POST");
+          return null;
+        HttpWebRequest req = SGUploadManager.CreateRequest(string.Format("{0}/GetUserPermissionsForLayer?layerId={1}", this._uploadSrvUri, layerId), this.UPLOAD_OPERATIONS_TIMEOUT, "POST");
         req.Headers["Cookie"] = this._Cookie;
         req.ContentType = "application/x-www-form-urlencoded";
         req.ContentLength = 0L;
@@ -1303,19 +1303,19 @@ namespace RENNOTIA.UploadServiceAPI
         }
         // The layer details are added only when the server reports that the layer exists.
         // Otherwise only isExists="false" is written.
-        root.Add((object) new XAttribute((XName) "isExists", (object) test.LayerExists));
+        root.Add(new XAttribute("isExists", test.LayerExists));
         if (test.LayerExists)
         {
           UploadPermission? readPermission = test.ReadPermission > 0 ? new UploadPermission?((UploadPermission) test.ReadPermission) : new UploadPermission?();
           UploadPermission? writePermission = test.WritePermission > 0 ? new UploadPermission?((UploadPermission) test.WritePermission) : new UploadPermission?();
-          root.Add((object) new XAttribute((XName) "layerId", (object) test.LayerId));
-          root.Add((object) new XAttribute((XName) "layerDescription", (object) test.LayerDescription));
-          root.Add((object) new XAttribute((XName) "readPermission", (object) test.ReadPermission));
-          root.Add((object) new XAttribute((XName) "readPermissionText", (object) readPermission.ToString()));
-          root.Add((object) new XAttribute((XName) "readAllowed", (object) test.ReadAllowed));
-          root.Add((object) new XAttribute((XName) "writePermission", (object) test.WritePermission));
-          root.Add((object) new XAttribute((XName) "writePermissionText", (object) writePermission.ToString()));
-          root.Add((object) new XAttribute((XName) "writeAllowed", (object) test.WriteAllowed));
+          root.Add(new XAttribute("layerId", test.LayerId));
+          root.Add(new XAttribute("layerDescription", test.LayerDescription));
+          root.Add(new XAttribute("readPermission", test.ReadPermission));
+          root.Add(new XAttribute("readPermissionText", readPermission.ToString()));
+          root.Add(new XAttribute("readAllowed", test.ReadAllowed));
+          root.Add(new XAttribute("writePermission", test.WritePermission));
+          root.Add(new XAttribute("writePermissionText", writePermission.ToString()));
+          root.Add(new XAttribute("writeAllowed", test.WriteAllowed));
         }
         StringBuilder stringBuilder = new StringBuilder();
         using (TextWriter textWriter = (TextWriter) new Utf8StringWriter(stringBuilder))
@@ -1324,7 +1324,7 @@ namespace RENNOTIA.UploadServiceAPI
       }
       catch (ThreadAbortException)
       {
-        return (string) null;
+        return null;
       }
       catch (Exception ex)
       {
@@ -1346,9 +1346,9 @@ namespace RENNOTIA.UploadServiceAPI
         while (this.Pause && this.m_IsConnected)
           Thread.Sleep(1000);
         if (!this.m_IsConnected)
-          return (string) null;
+          return null;
         if (Directory.Exists(path))
-          stringList.AddRange((IEnumerable<string>) Directory.GetFiles(path, "*", SearchOption.AllDirectories));
+          stringList.AddRange(Directory.GetFiles(path, "*", SearchOption.AllDirectories));
         else
           stringList.Add(path.Trim());
       }
@@ -1406,7 +1406,7 @@ namespace RENNOTIA.UploadServiceAPI
       while (this.Pause && this.m_IsConnected)
         Thread.Sleep(1000);
       if (!this.m_IsConnected)
-        return (string) null;
+        return null;
       byte[] digest = new byte[16];
       SGUploadManager.MD5Final(digest, ref context);
       for (int index = 0; index < digest.Length; ++index)
@@ -1414,7 +1414,7 @@ namespace RENNOTIA.UploadServiceAPI
         while (this.Pause && this.m_IsConnected)
           Thread.Sleep(1000);
         if (!this.m_IsConnected)
-          return (string) null;
+          return null;
         string str = digest[index].ToString("X2");
         stringBuilder.Append(str);
       }
@@ -1494,7 +1494,7 @@ namespace RENNOTIA.UploadServiceAPI
 
     private bool ZipFolder(string sourcePath, string zipFullPath, string zipDirName, out string errorMsg)
     {
-      errorMsg = (string) null;
+      errorMsg = null;
       try
       {
         if (System.IO.File.Exists(zipFullPath))
@@ -1513,7 +1513,7 @@ namespace RENNOTIA.UploadServiceAPI
       }
       catch (Exception ex)
       {
-        errorMsg = string.Format("Exception: {0}", (object) SGUploadManager.ParseException(ex));
+        errorMsg = string.Format("Exception: {0}", SGUploadManager.ParseException(ex));
         return false;
       }
       // Returning the connected flag makes a zip that was cancelled by a disconnect count as a
@@ -1543,7 +1543,7 @@ namespace RENNOTIA.UploadServiceAPI
 
     public long GetZipContentSize(string zipPath, out string errorMsg)
     {
-      errorMsg = (string) null;
+      errorMsg = null;
       try
       {
         long contentSize = 0;
@@ -1560,7 +1560,7 @@ namespace RENNOTIA.UploadServiceAPI
       }
       catch (Exception ex)
       {
-        errorMsg = string.Format("Exception: {0}, Stack: {1}", (object) ex.Message, (object) ex.StackTrace);
+        errorMsg = string.Format("Exception: {0}, Stack: {1}", ex.Message, ex.StackTrace);
         return 0;
       }
     }
