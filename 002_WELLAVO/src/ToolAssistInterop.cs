@@ -143,7 +143,7 @@ public class ToolAssistInterop
     /// Returns the type name, so a delegate whose name matches the export, like
     /// ToolAssist_LogMessage, can be used to look that export up.
     /// </summary>
-    private static string N<T>()
+    private static string ExportName<T>()
     {
         return typeof(T).Name;
     }
@@ -593,7 +593,7 @@ public class ToolAssistInterop
     {
         // The export name comes from the delegate type's name, so renaming ToolAssist_LogMessage
         // would break the lookup.
-        IntPtr funcaddr = GetProcAddress(toolAssistDLL, N<ToolAssist_LogMessage>());
+        IntPtr funcaddr = GetProcAddress(toolAssistDLL, ExportName<ToolAssist_LogMessage>());
         IntPtr messagePtr = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(message);
 
         ToolAssist_LogMessage fLogMessage = (ToolAssist_LogMessage)System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(funcaddr, typeof(ToolAssist_LogMessage));

@@ -57,7 +57,7 @@ namespace JalvoRio
         /// The delegate type name doubles as the export name passed to GetProcAddress, so renaming
         /// a delegate type changes which native function is looked up.
         /// </summary>
-        private static string N<T>()
+        private static string ExportName<T>()
         {
             return typeof(T).Name;
         }
@@ -126,12 +126,12 @@ namespace JalvoRio
         /// </summary>
         public string GetPropertyValue(string propertyName)
         {
-            IntPtr procAddress = GetProcAddress(sessionmanagercommandsDLL, N<SessionManagerInterop_GetPropertyValue>());
+            IntPtr procAddress = GetProcAddress(sessionmanagercommandsDLL, ExportName<SessionManagerInterop_GetPropertyValue>());
             IntPtr namePtr = Marshal.StringToHGlobalUni(propertyName);
             SessionManagerInterop_GetPropertyValue getPropertyValue = (SessionManagerInterop_GetPropertyValue)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(SessionManagerInterop_GetPropertyValue));
             IntPtr valuePtr = getPropertyValue(sessionmanagercommandsObj, namePtr);
             string value = Marshal.PtrToStringUni(valuePtr);
-            SessionManagerInterop_FreeMemory freeMemory = (SessionManagerInterop_FreeMemory)Marshal.GetDelegateForFunctionPointer(GetProcAddress(sessionmanagercommandsDLL, N<SessionManagerInterop_FreeMemory>()), typeof(SessionManagerInterop_FreeMemory));
+            SessionManagerInterop_FreeMemory freeMemory = (SessionManagerInterop_FreeMemory)Marshal.GetDelegateForFunctionPointer(GetProcAddress(sessionmanagercommandsDLL, ExportName<SessionManagerInterop_FreeMemory>()), typeof(SessionManagerInterop_FreeMemory));
             freeMemory(valuePtr);
             // Freed only after the native call has returned.
             Marshal.FreeHGlobal(namePtr);
@@ -143,7 +143,7 @@ namespace JalvoRio
         /// </summary>
         public void SetPropertyValue(string propertyName, string propertyvalue)
         {
-            IntPtr procAddress = GetProcAddress(sessionmanagercommandsDLL, N<SessionManagerInterop_SetPropertyValue>());
+            IntPtr procAddress = GetProcAddress(sessionmanagercommandsDLL, ExportName<SessionManagerInterop_SetPropertyValue>());
             IntPtr namePtr = Marshal.StringToHGlobalUni(propertyName);
             IntPtr valuePtr = Marshal.StringToHGlobalUni(propertyvalue);
             SessionManagerInterop_SetPropertyValue setPropertyValue = (SessionManagerInterop_SetPropertyValue)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(SessionManagerInterop_SetPropertyValue));
@@ -155,7 +155,7 @@ namespace JalvoRio
 
         public void ClearPropertyValue(string propertyName)
         {
-            IntPtr procAddress = GetProcAddress(sessionmanagercommandsDLL, N<SessionManagerInterop_ClearPropertyValue>());
+            IntPtr procAddress = GetProcAddress(sessionmanagercommandsDLL, ExportName<SessionManagerInterop_ClearPropertyValue>());
             IntPtr namePtr = Marshal.StringToHGlobalUni(propertyName);
             SessionManagerInterop_ClearPropertyValue clearPropertyValue = (SessionManagerInterop_ClearPropertyValue)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(SessionManagerInterop_ClearPropertyValue));
             clearPropertyValue(sessionmanagercommandsObj, namePtr);
@@ -173,7 +173,7 @@ namespace JalvoRio
             {
                 DetachPropertyEvent(propertyName, (PropertyEventHandler)hashEvents[propertyName]);
             }
-            IntPtr procAddress = GetProcAddress(sessionmanagercommandsDLL, N<SessionManagerInterop_AttachPropertyEvent>());
+            IntPtr procAddress = GetProcAddress(sessionmanagercommandsDLL, ExportName<SessionManagerInterop_AttachPropertyEvent>());
             IntPtr namePtr = Marshal.StringToHGlobalUni(propertyName);
             SessionManagerInterop_AttachPropertyEvent attachPropertyEvent = (SessionManagerInterop_AttachPropertyEvent)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(SessionManagerInterop_AttachPropertyEvent));
             // Registered before the native attach so a callback raised during that call already
@@ -194,7 +194,7 @@ namespace JalvoRio
                 // Removed before the native detach, so callbacks arriving meanwhile are dropped by
                 // LocalPropertyHandler.
                 hashEvents.Remove(propertyName);
-                IntPtr procAddress = GetProcAddress(sessionmanagercommandsDLL, N<SessionManagerInterop_DetachPropertyEvent>());
+                IntPtr procAddress = GetProcAddress(sessionmanagercommandsDLL, ExportName<SessionManagerInterop_DetachPropertyEvent>());
                 IntPtr namePtr = Marshal.StringToHGlobalUni(propertyName);
                 SessionManagerInterop_DetachPropertyEvent detachPropertyEvent = (SessionManagerInterop_DetachPropertyEvent)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(SessionManagerInterop_DetachPropertyEvent));
                 detachPropertyEvent(sessionmanagercommandsObj, namePtr, localPropertyHandler);
@@ -208,7 +208,7 @@ namespace JalvoRio
         /// </summary>
         private IntPtr GetInterface(string contextName = "")
         {
-            IntPtr procAddress = GetProcAddress(sessionmanagercommandsDLL, N<SessionManagerInterop_GetInterface>());
+            IntPtr procAddress = GetProcAddress(sessionmanagercommandsDLL, ExportName<SessionManagerInterop_GetInterface>());
             IntPtr contextPtr = Marshal.StringToHGlobalUni(contextName);
             SessionManagerInterop_GetInterface getInterface = (SessionManagerInterop_GetInterface)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(SessionManagerInterop_GetInterface));
             IntPtr result = getInterface(contextPtr);
@@ -218,7 +218,7 @@ namespace JalvoRio
 
         private void ReleaseInterface()
         {
-            SessionManagerInterop_ReleaseInterface releaseInterface = (SessionManagerInterop_ReleaseInterface)Marshal.GetDelegateForFunctionPointer(GetProcAddress(sessionmanagercommandsDLL, N<SessionManagerInterop_ReleaseInterface>()), typeof(SessionManagerInterop_ReleaseInterface));
+            SessionManagerInterop_ReleaseInterface releaseInterface = (SessionManagerInterop_ReleaseInterface)Marshal.GetDelegateForFunctionPointer(GetProcAddress(sessionmanagercommandsDLL, ExportName<SessionManagerInterop_ReleaseInterface>()), typeof(SessionManagerInterop_ReleaseInterface));
             releaseInterface(sessionmanagercommandsObj);
         }
 
@@ -380,7 +380,7 @@ namespace JalvoRio
         private delegate void SessionManagerInterop_SetPropertyValue(IntPtr dll, IntPtr propertyName, IntPtr propertyvalue);
 
         /// <summary>
-        /// Looked up by the literal name "LoadToolsCommon", not through N&lt;T&gt;. The bool
+        /// Looked up by the literal name "LoadToolsCommon", not through ExportName&lt;T&gt;. The bool
         /// marshals as a 4-byte Win32 BOOL.
         /// </summary>
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
