@@ -86,9 +86,14 @@ namespace Suite.Tests {
         void AnswerDialogs() {
             foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) {
                 if (open.GetType().Name == "MessageBoxForm") {
+                    open.DialogResult = Answer;
+                    // Mono ticks its timers while it waits for a message, so the box's loop would end
+                    // only at the next message, which may be the test's next step (a Close, say,
+                    // that then runs inside the box's loop and leaves the program's loop running).
+                    // A posted no-op, queued before the text is kept, ends the loop first.
+                    open.BeginInvoke(new Action(() => { }));
                     lock (messages)
                         messages.Add((string)Private.Get(open, "msgbox_text"));
-                    open.DialogResult = Answer;
                 }
                 else if (open.GetType().Name == "DialogForm" && open.Visible) {
                     if (Files.TryDequeue(out string path)) {
