@@ -34,7 +34,7 @@ namespace ThreeDML.FeatureLayer
             return new FileParser(path);
         }
 
-        /// <summary>The text of the .prj beside the file as it stands, unread; null when there is none.</summary>
+        /// <summary>The trimmed text of the .prj beside the file, not parsed; null when there is none.</summary>
         internal static string ReadPrj(string path)
         {
             string prj = Path.ChangeExtension(path, ".prj");
