@@ -30,15 +30,23 @@ namespace MPTExample
             foreach (string output in new[] { Path.ChangeExtension(image, ".mpt"), Path.ChangeExtension(image, null) + "-2.mpt" })
             {
                 shown = -1;
+                bool started;
                 try
                 {
-                    Console.WriteLine($"converting to {output}: started {converter.CreateAnMPT(image, output, "gdal", MPUType.MpuType_Image)}");
+                    // The wrapper frees itself only after its finished handlers, so the next call is
+                    // retried for a while until it is taken.
+                    var waited = System.Diagnostics.Stopwatch.StartNew();
+                    while (!(started = converter.CreateAnMPT(image, output, "gdal", MPUType.MpuType_Image)) && waited.ElapsedMilliseconds < 5000)
+                        Thread.Sleep(20);
+                    Console.WriteLine($"converting to {output}: started {started}");
                 }
                 catch (FileNotFoundException missing)
                 {
                     Console.WriteLine($"error: {missing.Message}");
                     return 1;
                 }
+                if (!started)
+                    return 1;
                 done.WaitOne();
             }
 
