@@ -100,7 +100,7 @@ namespace Suite.Tests {
 
         [Fact]
         public void Abort_stops_the_creation_before_its_sources_are_written() {
-            string big = Path.Combine(folder, "big.obj");
+            string big = Path.Combine(folder, "big.slpk");
             using (var stream = File.Create(big))
                 stream.SetLength(512L << 20);
             string target = Path.Combine(folder, "big.3dml");
