@@ -35,9 +35,7 @@ namespace MPTExample
                 {
                     // The wrapper frees itself only after its finished handlers, so the next call is
                     // retried for a while until it is taken.
-                    var waited = System.Diagnostics.Stopwatch.StartNew();
-                    while (!(started = converter.CreateAnMPT(image, output, "gdal", MPUType.MpuType_Image)) && waited.ElapsedMilliseconds < 5000)
-                        Thread.Sleep(20);
+                    started = SpinWait.SpinUntil(() => converter.CreateAnMPT(image, output, "gdal", MPUType.MpuType_Image), 5000);
                     Console.WriteLine($"converting to {output}: started {started}");
                 }
                 catch (FileNotFoundException missing)
