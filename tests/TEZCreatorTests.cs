@@ -187,7 +187,14 @@ namespace Suite.Tests {
             AssertSigned(output);
 
             string damaged = Write("Damaged.tez", "not a zip");
-            RunCommandLine("--outputTEZ", Path.Combine(folder, "again.tez"), "--addTEZ", damaged);
+            string missingFly = Path.Combine(folder, "Globe", "Town.fly");
+            File.Delete(output);
+            foreach (string[] failing in new[] { new[] { "--addTEZ", damaged }, new[] { "--addDataLibrary", library, "--addDataLibrary", Write("Other/Roads.sldl") },
+                new[] { "--addLicense", Write("Other/SLTerraExplorerPro.lic"), "--addLicense", Path.Combine(folder, "Licences", "SLTerraExplorerPro.lic") },
+                new[] { "--addFly", "{\"flyLayers\":[{\"path\":\"" + missingFly + "\",\"autoStart\":true}]}" } }) {
+                RunCommandLine(new[] { "--outputTEZ", output }.Concat(failing).ToArray());
+                Assert.False(File.Exists(output), failing[0] + " that fails writes no package");
+            }
             Assert.Equal("not a zip", File.ReadAllText(damaged));
         }
 

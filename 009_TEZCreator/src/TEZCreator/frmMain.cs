@@ -281,8 +281,8 @@ namespace TEZCreator
             var flyData = commandLineOptions.FindResult(sAddFlyCmd);
             if (flyData != null)
             {
-                // Each section swallows its own failures. Packaging goes on, and the archive holds
-                // whatever reached the temp folder by then.
+                // A section that fails passes its error on to the caller, and no archive is
+                // written, as when the signing certificate fails to load.
                 try
                 {
                     var page = WizardController.GetWizardPageOfType<PackageAndConfigureGlobeData>();
@@ -318,13 +318,12 @@ namespace TEZCreator
                     }
                     else
                     {
-                        // A null package means the parse failed. This throw is caught just below,
-                        // so no fly data is packaged.
+                        // A null package means the parse failed.
                         throw new Exception("Error packaging globe data.");
                     }
                 }
                 catch (Exception) 
-                { }
+                { throw; }
             }
 
             // Look for XML parameters (full tools only, possibly multiple files)
@@ -352,7 +351,7 @@ namespace TEZCreator
                         throw new Exception("Error packaging tools.");
                 }
                 catch (Exception)
-                { }
+                { throw; }
             }
             // Handle Data Libraries:
             var dataLibraryResults = commandLineOptions.FindResult(sAddDataLibraryCmd);
@@ -377,7 +376,7 @@ namespace TEZCreator
                         throw new Exception("Error packaging data libraries.");
                 }
                 catch (Exception)
-                { }
+                { throw; }
             }
             // Handle TE settings
             var teOptionResults = commandLineOptions.FindResult(sSetTEOptions);
@@ -429,7 +428,7 @@ namespace TEZCreator
                         throw new Exception("Error setting TerraExplorer options.");
                 }
                 catch (Exception)
-                { }
+                { throw; }
             }
             // Handle merging TEZs:
             var mergeTEZResults = commandLineOptions.FindResult(sAddTEZCmd);
@@ -454,7 +453,7 @@ namespace TEZCreator
                         throw new Exception("Error packaging TEZs.");
                 }
                 catch (Exception)
-                { }
+                { throw; }
             }
             // Package licenses:
             var licenseResults = commandLineOptions.FindResult(sAddLicenseURLCmd);
@@ -482,7 +481,7 @@ namespace TEZCreator
                         throw new Exception("Error packaging licenses.");
                 }
                 catch (Exception)
-                { }
+                { throw; }
             }
 
             // Now that we're done with all of our Add* sequence, let's package/save the TEZ:
